@@ -224,9 +224,9 @@ namespace Welririx.AssetManagement.Fleet {
             {
                 
                 rResult = ValidateChildApplets();
-                // Validation must succeed with Information severity; any other severity returns
+                // Validation must succeed with Success severity; any other severity returns
                 // without saving.
-                if (rResult.IsSuccess && rResult.Severity == ResultSeverity.Information)
+                if (rResult.IsSuccess && rResult.Severity == ResultSeverity.Success)
                 {
                     IVehicle vehicle = (IVehicle)CompList.GetByID(m_FLEETVEHICLE);
                     if (vehicle != null)

@@ -12,8 +12,6 @@ namespace Welririx.AssetManagement.FleetMgmt
 	using Welririx.Core.Collections;
 	using Welririx.Core.Data;
 	using Welririx.Core.BusinessObjects;
-	using Welririx.Core.ServerApplication;
-	using Welririx.Core.ServerApplication.UIApplet;
 	using SYSALIX.Core.Log;
 	using SYSALIX.Core.Log.CoreAdapterSubSystem;
 

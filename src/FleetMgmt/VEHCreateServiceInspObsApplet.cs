@@ -3,7 +3,6 @@ using Welririx.AssetManagement.FleetMgmt.Resources;
 using Welririx.Core;
 using Welririx.Core.Localization;
 using Welririx.Core.Localization.Resources;
-using Welririx.Core.ServerApplication;
 using Welririx.Extensibility.Applets;
 using Welririx.Extensibility.Actions;
 

@@ -4,7 +4,6 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
 using Welririx.UI.Web.Controls;
-using Welririx.Core.ServerApplication;
 using Welririx.AssetManagement.FleetMgmt.Resources;
 
 namespace Welririx.AssetManagement.FleetMgmt

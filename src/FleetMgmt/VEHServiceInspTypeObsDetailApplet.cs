@@ -5,7 +5,6 @@ using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Localization;
 using Welririx.Core.Localization.Resources;
-using Welririx.Core.ServerApplication;
 using Welririx.Extensibility.Applets;
 using Welririx.Extensibility.Actions;
 

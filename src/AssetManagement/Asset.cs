@@ -1,0 +1,150 @@
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Property;
+
+namespace Welririx.AssetManagement
+{
+    /// <summary>Asset types of the access control lists.</summary>
+    public enum AssetManagementAssetACLAssetType
+    {
+        AssetManagementAssetACLAssetTypeVehicle = 37
+    }
+
+    public interface IAssetType
+    {
+        int AssetType { get; set; }
+    }
+
+    public interface IAssetHasAddress
+    {
+        IAddress Address { get; }
+    }
+
+    /// <summary>A stored asset: its unit, type, address and entered location.</summary>
+    public interface IAsset : IComponent, IAssetHasAddress
+    {
+        int AssetKey { get; set; }
+        string ID { get; set; }
+        string UnitDesc { get; set; }
+        CodedValue UnitType { get; }
+        IAssetType AssetType { get; }
+        CodedValue Area { get; }
+        CodedValue SubArea { get; }
+        CodedValue District { get; }
+        CodedValue Location { get; }
+        string MapNumber { get; set; }
+        Parcel Parcel { get; }
+        double XCoordinate { get; set; }
+        double YCoordinate { get; set; }
+        double ZCoordinate { get; set; }
+        string Position { get; set; }
+        Result IsPositionRequired(IAddress address, ref bool required);
+    }
+
+    /// <summary>The stored location of an address for an asset type.</summary>
+    public interface IAssetLocation : IReadOnlyComponent
+    {
+        int AssetLocationKey { get; set; }
+        IAddress Address { get; }
+        IAssetType AssetType { get; }
+        string Area { get; set; }
+        string SubArea { get; set; }
+        string District { get; set; }
+        string Location { get; set; }
+        string MapNumber { get; set; }
+        Parcel Parcel { get; }
+        double XCoordinate { get; set; }
+        double YCoordinate { get; set; }
+        double ZCoordinate { get; set; }
+    }
+
+    /// <summary>A code with its description; shown as the code.</summary>
+    public class CodedValue
+    {
+        public string Code { get; set; } = "";
+        public string Description { get; set; } = "";
+
+        public override string ToString()
+        {
+            return Code;
+        }
+    }
+
+    public class Parcel
+    {
+        public int ParcelKey { get; set; }
+        public string ParcelID { get; set; } = "";
+    }
+
+    public class AssetTypeValue : IAssetType
+    {
+        public int AssetType { get; set; }
+    }
+
+    public class Asset : Component, IAsset
+    {
+        protected override string KeyName { get { return "AssetKey"; } }
+        public int AssetKey { get; set; }
+        public string ID { get; set; } = "";
+        public string UnitDesc { get; set; } = "";
+        public CodedValue UnitType { get; } = new CodedValue();
+        public CodedValue ServiceStatus { get; } = new CodedValue();
+        public IAssetType AssetType { get; } = new AssetTypeValue();
+        public IAddress Address { get; } = new Address();
+        public CodedValue Area { get; } = new CodedValue();
+        public CodedValue SubArea { get; } = new CodedValue();
+        public CodedValue District { get; } = new CodedValue();
+        public CodedValue Location { get; } = new CodedValue();
+        public string MapNumber { get; set; } = "";
+        public Parcel Parcel { get; } = new Parcel();
+        public double XCoordinate { get; set; }
+        public double YCoordinate { get; set; }
+        public double ZCoordinate { get; set; }
+        public string Position { get; set; } = "";
+
+        public Result IsPositionRequired(IAddress address, ref bool required)
+        {
+            required = false;
+            return Result.Success;
+        }
+    }
+
+    public class AssetLocation : ReadOnlyComponent, IAssetLocation
+    {
+        protected override string KeyName { get { return "AssetLocationKey"; } }
+        public int AssetLocationKey { get; set; }
+        public IAddress Address { get; } = new Address();
+        public IAssetType AssetType { get; } = new AssetTypeValue();
+        public string Area { get; set; } = "";
+        public string SubArea { get; set; } = "";
+        public string District { get; set; } = "";
+        public string Location { get; set; } = "";
+        public string MapNumber { get; set; } = "";
+        public Parcel Parcel { get; } = new Parcel();
+        public double XCoordinate { get; set; }
+        public double YCoordinate { get; set; }
+        public double ZCoordinate { get; set; }
+
+        /// <summary>Loads the location stored for the address and asset type.</summary>
+        public override Result Load()
+        {
+            return LoadWhere("Address.AddressKey", "AssetType.AssetType");
+        }
+    }
+
+    public class UnitOfMeasure : ReadOnlyComponent
+    {
+        protected override string KeyName { get { return "Code"; } }
+        public string Code { get; set; } = "";
+        public string Description { get; set; } = "";
+        public string Group { get; set; } = "";
+    }
+
+    public class SafetyMessage : ReadOnlyComponent
+    {
+        protected override string KeyName { get { return "SafetyMessageKey"; } }
+        public int SafetyMessageKey { get; set; }
+        public int AssetKey { get; set; }
+        public string Message { get; set; } = "";
+    }
+}

@@ -1,0 +1,106 @@
+using System.Web.UI.WebControls;
+using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
+using Welririx.UI.Web;
+using Welririx.UI.Web.Controls;
+
+namespace Welririx.AssetManagement
+{
+    /// <summary>
+    /// Base of the asset InfoViewers: loads the asset shown, fills the unit-of-measure boxes and the
+    /// safety messages, and tells a duplicate unit ID.
+    /// </summary>
+    public abstract class AssetInfoViewerApplet : VisualApplet
+    {
+        protected int m_AssetKey;
+        private string m_AssetID;
+
+        protected abstract string m_APP_CREATESERVINSP { get; }
+        protected abstract string m_APP_CREATEASSET { get; }
+        protected abstract string m_PAGE_INFOVIEWER { get; }
+
+        /// <summary>Loads the asset kept in the component list under assetID by its key.</summary>
+        protected Result InitInfoViewer(object objKey, string assetID)
+        {
+            m_AssetID = assetID;
+            m_AssetKey = Converter.CastToInt(objKey);
+            IAsset asset = (IAsset)CompList.GetByID(assetID);
+            asset.AssetKey = m_AssetKey;
+            return asset.LoadByKey();
+        }
+
+        /// <summary>The asset-level load of every page of the InfoViewer.</summary>
+        protected Result InitialLoad(int assetKey, int assetType)
+        {
+            m_AssetKey = assetKey;
+            return Result.Success;
+        }
+
+        /// <summary>Fills a drop-down box with the units of measure of a group.</summary>
+        protected Result LoadUOMDropDownBox(string id, string group)
+        {
+            DropDownBox box = FindControl(id) as DropDownBox;
+            if (box == null)
+            {
+                return Result.Success;
+            }
+            ComponentCollection units = new ComponentCollection(typeof(UnitOfMeasure));
+            DBOperativeCollection ops = new DBOperativeCollection();
+            ops.Add(new IDOperativeByCommonID("AssetManagement", "UnitOfMeasure.Group", group));
+            Result result = units.Load(ops);
+            box.Items.Clear();
+            box.Items.Add(new ListItem("", ""));
+            foreach (UnitOfMeasure unit in units)
+            {
+                box.Items.Add(new ListItem(unit.Description, unit.Code));
+            }
+            return result;
+        }
+
+        /// <summary>Fills grid gdSafetyMessages with the safety messages of the asset.</summary>
+        protected Result LoadSafetyMessageCollection()
+        {
+            Grid grid = FindControl("gdSafetyMessages") as Grid;
+            if (grid == null)
+            {
+                return Result.Success;
+            }
+            ComponentCollection messages = new ComponentCollection(typeof(SafetyMessage));
+            DBOperativeCollection ops = new DBOperativeCollection();
+            ops.Add(new IDOperativeByCommonID("AssetManagement", "SafetyMessage.AssetKey", m_AssetKey));
+            Result result = messages.Load(ops);
+            grid.State.ClearData();
+            grid.LoadRows(messages);
+            return result;
+        }
+
+        /// <summary>True when another asset of the same type has the same unit ID.</summary>
+        protected bool IsDuplicateID(IAsset asset)
+        {
+            ComponentCollection same = new ComponentCollection(asset.GetType());
+            DBOperativeCollection ops = new DBOperativeCollection();
+            ops.Add(new IDOperativeByCommonID("AssetManagement", "Asset.ID", asset.ID));
+            same.Load(ops);
+            foreach (IAsset other in same)
+            {
+                if (other.AssetKey != asset.AssetKey)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Shows the asset with the given key.</summary>
+        public virtual Result InfoNextButtonClicked(object val, bool windowClosed)
+        {
+            return InitView(val);
+        }
+
+        public virtual Result InfoPreviousButtonClicked(object val, bool windowClosed)
+        {
+            return InitView(val);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Welririx.Core;
+using Welririx.UI.Web;
+
+namespace Welririx.AssetManagement.FleetMgmt
+{
+    /// <summary>Searches the observation definitions of an inspection type.</summary>
+    public abstract class AssetObsSearchApplet : VisualApplet
+    {
+        protected abstract string m_MONIKER { get; }
+        protected abstract string m_BIND { get; }
+        protected int m_ParentKey;
+    }
+}
