@@ -15,7 +15,8 @@ using Welririx.Core;
 namespace Welririx.UI.Web.Controls
 {
     /// <summary>
-    /// An applet page (?aid=instance id): gives the applet itself, runs InitialLoad on the first load,
+    /// An applet page (?aid=instance id): gives the applet itself, runs InitialLoad on the first load
+    /// (and the rule that a closing modal window asked for, on the way back),
     /// moves bound values into the components before a rule ("__cmd" = "Method|argument") and back
     /// after it, applies commands and shows messages.
     /// </summary>
@@ -86,18 +87,12 @@ namespace Welririx.UI.Web.Controls
             }
             if (!IsPostBack)
             {
-                if (Applet.ReturningFromModal)
+                Run("InitialLoad", null);
+                if (Applet.ReturningFromModal && Applet.PendingRule != null)
                 {
-                    Applet.ReturningFromModal = false;
-                    if (Applet.PendingRule != null)
-                    {
-                        Run(Applet.PendingRule, null);
-                    }
+                    Run(Applet.PendingRule, null);
                 }
-                else
-                {
-                    Run("InitialLoad", null);
-                }
+                Applet.ReturningFromModal = false;
                 Bind(false);
             }
             else

@@ -1,5 +1,6 @@
 using Welririx.Core;
 using Welririx.Core.Business;
+using Welririx.Core.Data;
 using Welririx.Property;
 
 namespace Welririx.AssetManagement
@@ -102,10 +103,59 @@ namespace Welririx.AssetManagement
         public double ZCoordinate { get; set; }
         public string Position { get; set; } = "";
 
+        /// <summary>An address with a capacity for the asset's type needs a position.</summary>
         public Result IsPositionRequired(IAddress address, ref bool required)
         {
-            required = false;
+            required = CapacityAt(address.AddressKey) != null;
             return Result.Success;
+        }
+
+        private AddressCapacity CapacityAt(int addressKey)
+        {
+            AddressCapacity capacity = new AddressCapacity();
+            capacity.Address.AddressKey = addressKey;
+            capacity.AssetType.AssetType = AssetType.AssetType;
+            return capacity.Load().IsNoDataFound ? null : capacity;
+        }
+
+        /// <summary>
+        /// Saves the asset. At an address with a capacity for its type the position must be a
+        /// number from 1 to the capacity that no other asset of the type holds there.
+        /// </summary>
+        public override Result Save()
+        {
+            AddressCapacity capacity = CapacityAt(Address.AddressKey);
+            if (capacity != null)
+            {
+                int position;
+                if (Position.Trim() == "")
+                {
+                    return Result.Failure(4610003, "No position specified.");
+                }
+                if (!int.TryParse(Position, out position) || position < 1)
+                {
+                    return Result.Failure(4610006, "Position is not valid.");
+                }
+                if (position > capacity.Capacity)
+                {
+                    return Result.Failure(4610004, "Position is beyond allowable capacity.");
+                }
+                Position = position.ToString();
+                ComponentCollection holders = new ComponentCollection(typeof(Asset));
+                DBOperativeCollection ops = new DBOperativeCollection();
+                ops.Add(new IDOperativeByCommonID("AssetManagement", "Asset.Address.AddressKey", Address.AddressKey));
+                ops.Add(new IDOperativeByCommonID("AssetManagement", "Asset.AssetType.AssetType", AssetType.AssetType));
+                ops.Add(new IDOperativeByCommonID("AssetManagement", "Asset.Position", Position));
+                holders.Load(ops);
+                foreach (IAsset holder in holders)
+                {
+                    if (holder.AssetKey != AssetKey)
+                    {
+                        return Result.Failure(4610005, "Position is already in use.");
+                    }
+                }
+            }
+            return base.Save();
         }
     }
 
@@ -126,6 +176,21 @@ namespace Welririx.AssetManagement
         public double ZCoordinate { get; set; }
 
         /// <summary>Loads the location stored for the address and asset type.</summary>
+        public override Result Load()
+        {
+            return LoadWhere("Address.AddressKey", "AssetType.AssetType");
+        }
+    }
+
+    /// <summary>How many assets of a type an address holds, in positions numbered from 1.</summary>
+    public class AddressCapacity : ReadOnlyComponent
+    {
+        protected override string KeyName { get { return "AddressCapacityKey"; } }
+        public int AddressCapacityKey { get; set; }
+        public IAddress Address { get; } = new Address();
+        public IAssetType AssetType { get; } = new AssetTypeValue();
+        public int Capacity { get; set; }
+
         public override Result Load()
         {
             return LoadWhere("Address.AddressKey", "AssetType.AssetType");
