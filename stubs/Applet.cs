@@ -59,6 +59,7 @@ namespace Welririx.UI.Web
         internal readonly Dictionary<string, string> Tabs = new Dictionary<string, string>();
         internal readonly Dictionary<string, object> ControlValues = new Dictionary<string, object>();
         internal readonly List<string> RecordKeys = new List<string>();
+        internal int RecordIndex;
 
         protected VisualApplet()
         {

@@ -30,7 +30,24 @@ namespace Welririx.UI.Web.Controls
     public class TextTemplate : Label { }
     public class GroupBox : Panel { }
     public class GroupArea : Panel { }
-    public class NavigationBar : Panel { }
+
+    /// <summary>A bar of buttons; for an applet opened on several keys it adds Previous and Next.</summary>
+    public class NavigationBar : Panel
+    {
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            base.RenderContents(writer);
+            VisualApplet applet = ((Page)Page).Applet;
+            if (applet != null && applet.RecordIndex > 0)
+            {
+                writer.Write(Html.CommandButton("__nav", (applet.RecordIndex - 1).ToString(), "Previous", ClientID + "_previous"));
+            }
+            if (applet != null && applet.RecordIndex < applet.RecordKeys.Count - 1)
+            {
+                writer.Write(Html.CommandButton("__nav", (applet.RecordIndex + 1).ToString(), "Next", ClientID + "_next"));
+            }
+        }
+    }
     public class UserControlContainer : Panel { }
     public class SearchGridLayout : Panel { }
     public class GridMapCoordinatorControl : Panel { }

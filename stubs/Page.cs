@@ -17,8 +17,9 @@ namespace Welririx.UI.Web.Controls
     /// <summary>
     /// An applet page (?aid=instance id): gives the applet itself, runs InitialLoad on the first load
     /// (and the rule that a closing modal window asked for, on the way back),
-    /// moves bound values into the components before a rule ("__cmd" = "Method|argument") and back
-    /// after it, applies commands and shows messages.
+    /// moves bound values into the components before a rule ("__cmd" = "Method|argument", or
+    /// "__nav" = the index of the record key to show) and back after it, applies commands and shows
+    /// messages.
     /// </summary>
     public class Page : System.Web.UI.Page
     {
@@ -108,6 +109,14 @@ namespace Welririx.UI.Web.Controls
                     }
                 }
                 Bind(true);
+                string record = Request.Form["__nav"];
+                if (record != null)
+                {
+                    int index = int.Parse(record);
+                    string rule = index > Applet.RecordIndex ? "InfoNextButtonClicked" : "InfoPreviousButtonClicked";
+                    Applet.RecordIndex = index;
+                    Run(rule, Applet.RecordKeys[index]);
+                }
                 string[] command = (Request.Form["__cmd"] ?? "").Split(new[] { '|' }, 2);
                 if (command[0] != "")
                 {

@@ -92,6 +92,12 @@ namespace Welririx.AssetManagement
             return false;
         }
 
+        /// <summary>Opens the applet that creates an asset of this kind.</summary>
+        public Result CreateAsset()
+        {
+            return OpenApplet(m_APP_CREATEASSET, null);
+        }
+
         /// <summary>Shows the asset with the given key.</summary>
         public virtual Result InfoNextButtonClicked(object val, bool windowClosed)
         {
