@@ -232,11 +232,12 @@ namespace Welririx.UI.Web
             return PerformSearchAddingWhereOps(new DBOperativeCollection());
         }
 
-        /// <summary>Searches by example of the bound search fields plus the given operatives and fills the view's grid.</summary>
+        /// <summary>Searches by example of the bound search fields, the view's search ranges and the given operatives, and fills the view's grid.</summary>
         public Result PerformSearchAddingWhereOps(DBOperativeCollection ops)
         {
             object example = CompList.GetByID(SearchID);
             ops.AddExample(example);
+            ops.AddRange(Controls.Page.All(Page).OfType<SearchRange>().Select(r => r.Operative));
             ComponentCollection found = new ComponentCollection(example.GetType());
             Result result = found.Load(ops);
             Grid grid = Controls.Page.All(Page).OfType<Grid>().First();

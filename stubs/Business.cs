@@ -97,6 +97,11 @@ namespace Welririx.Core.Business
 
         public object this[int index] { get { return m_Items[index]; } }
 
+        public void Add(object item)
+        {
+            m_Items.Add(item);
+        }
+
         /// <summary>Adds the filters of the collection's own properties.</summary>
         protected virtual void AddFilters(DBOperativeCollection ops)
         {
@@ -162,37 +167,41 @@ namespace Welririx.Core
                 string[] columns;
                 if (!s_Columns.TryGetValue(type, out columns))
                 {
-                    object sample = Activator.CreateInstance(type);
-                    var list = new List<string>();
-                    foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
-                    {
-                        if (property.GetIndexParameters().Length > 0)
-                        {
-                            continue;
-                        }
-                        if (IsValue(property.PropertyType))
-                        {
-                            if (property.CanWrite)
-                            {
-                                list.Add(property.Name);
-                            }
-                            continue;
-                        }
-                        object nested = property.GetValue(sample, null);
-                        if (nested is Business.ReadOnlyComponent)
-                        {
-                            list.Add(property.Name + "." + ((Business.ReadOnlyComponent)nested).KeyName);
-                        }
-                        else if (nested != null && !(nested is IEnumerable))
-                        {
-                            list.AddRange(nested.GetType().GetProperties()
-                                .Where(p => p.CanWrite && IsValue(p.PropertyType))
-                                .Select(p => property.Name + "." + p.Name));
-                        }
-                    }
-                    s_Columns[type] = columns = list.ToArray();
+                    s_Columns[type] = columns = Columns(Activator.CreateInstance(type), "").ToArray();
                 }
                 return columns;
+            }
+        }
+
+        /// <summary>The value properties of an object, those of its nested values under their path, and the key of a nested component.</summary>
+        private static IEnumerable<string> Columns(object sample, string prefix)
+        {
+            foreach (PropertyInfo property in sample.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (property.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
+                if (IsValue(property.PropertyType))
+                {
+                    if (property.CanWrite)
+                    {
+                        yield return prefix + property.Name;
+                    }
+                    continue;
+                }
+                object nested = property.GetValue(sample, null);
+                if (nested is Business.ReadOnlyComponent)
+                {
+                    yield return prefix + property.Name + "." + ((Business.ReadOnlyComponent)nested).KeyName;
+                }
+                else if (nested != null && !(nested is IEnumerable))
+                {
+                    foreach (string column in Columns(nested, prefix + property.Name + "."))
+                    {
+                        yield return column;
+                    }
+                }
             }
         }
 

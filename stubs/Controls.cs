@@ -52,7 +52,31 @@ namespace Welririx.UI.Web.Controls
     public class SearchGridLayout : Panel { }
     public class GridMapCoordinatorControl : Panel { }
     public class AttachmentsCtl : Panel { }
-    public class SearchRange : Panel { }
+
+    /// <summary>A from-to range of a search: Field="property path" of the searched component.</summary>
+    public class SearchRange : Panel, INamingContainer
+    {
+        private readonly TextBox m_From = new TextBox { ID = "From" };
+        private readonly TextBox m_To = new TextBox { ID = "To" };
+
+        public string Field { get; set; }
+
+        protected override void CreateChildControls()
+        {
+            Controls.Add(new LiteralControl("from "));
+            Controls.Add(m_From);
+            Controls.Add(new LiteralControl(" to "));
+            Controls.Add(m_To);
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+            EnsureChildControls();
+        }
+
+        internal Core.Data.DBOperative Operative { get { return new Core.Data.RangeOperative(Field, m_From.Text.Trim(), m_To.Text.Trim()); } }
+    }
 
     /// <summary>A button; with Method="rule" it posts back and the page calls that rule of the applet.</summary>
     public class Button : System.Web.UI.WebControls.Button
@@ -164,7 +188,7 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
-    /// <summary>A table of GridColumn children; with Method="rule" each row calls that rule with its key.</summary>
+    /// <summary>A table of GridColumn children; with Method="rule" each row has a button (MethodText) that calls that rule with its key.</summary>
     public class Grid : Panel
     {
         public GridState State
@@ -227,11 +251,11 @@ namespace Welririx.UI.Web.Controls
                 {
                     object value;
                     row.Value.TryGetValue(column.ID, out value);
-                    writer.Write("<td>" + HttpUtility.HtmlEncode(Convert.ToString(value)) + "</td>");
+                    writer.Write("<td>" + HttpUtility.HtmlEncode(Welririx.UI.Web.Controls.Page.Display(value)) + "</td>");
                 }
                 if (method != null)
                 {
-                    writer.Write("<td>" + Html.CommandButton("__cmd", method + "|" + row.Key, "Select", ClientID + "_" + row.Key) + "</td>");
+                    writer.Write("<td>" + Html.CommandButton("__cmd", method + "|" + row.Key, Attributes["MethodText"] ?? "Select", ClientID + "_" + row.Key) + "</td>");
                 }
                 writer.Write("</tr>");
             }

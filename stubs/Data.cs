@@ -57,6 +57,46 @@ namespace Welririx.Core.Data
         }
     }
 
+    /// <summary>A value from-to (dates or numbers, either end open) of a column.</summary>
+    internal class RangeOperative : DBOperative
+    {
+        private readonly string m_Column;
+        private readonly string m_From;
+        private readonly string m_To;
+
+        public RangeOperative(string column, string from, string to)
+        {
+            m_Column = column;
+            m_From = from;
+            m_To = to;
+        }
+
+        private static IComparable Parse(string text)
+        {
+            double number;
+            if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                return number;
+            }
+            return DateTime.Parse(text, CultureInfo.InvariantCulture);
+        }
+
+        public override bool Matches(IDictionary<string, string> row)
+        {
+            string stored = DataStore.Value(row, m_Column);
+            if (m_From == "" && m_To == "")
+            {
+                return true;
+            }
+            if (stored == "" || stored.StartsWith("0001-01-01"))
+            {
+                return false;
+            }
+            IComparable value = Parse(stored);
+            return (m_From == "" || value.CompareTo(Parse(m_From)) >= 0) && (m_To == "" || value.CompareTo(Parse(m_To)) <= 0);
+        }
+    }
+
     public class DBOperativeCollection : List<DBOperative>
     {
         /// <summary>Adds a condition for each field of the example that holds a value.</summary>

@@ -59,15 +59,23 @@ namespace Welririx.UI.Web.Controls
         {
         }
 
+        protected override void OnPreInit(EventArgs e)
+        {
+            base.OnPreInit(e);
+            Applet = AppletHost.Find(Request.QueryString["aid"]);
+            if (Applet != null)
+            {
+                Applet.Page = this;
+            }
+        }
+
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            Applet = AppletHost.Find(Request.QueryString["aid"]);
             if (Applet == null)
             {
                 return;
             }
-            Applet.Page = this;
             HostView();
             foreach (KeyValuePair<string, string> tab in Applet.Tabs.Where(t => t.Key.StartsWith(ViewPage + "|")).ToList())
             {
@@ -197,8 +205,7 @@ namespace Welririx.UI.Web.Controls
                     else
                     {
                         object value = PropertyPath.Get(component, path);
-                        string text = value is DateTime ? ((DateTime)value == DateTime.MinValue ? "" : ((DateTime)value).ToString("yyyy-MM-dd"))
-                            : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                        string text = Display(value);
                         if (control is System.Web.UI.WebControls.CheckBox)
                         {
                             ((System.Web.UI.WebControls.CheckBox)control).Checked = value is bool && (bool)value;
@@ -223,6 +230,13 @@ namespace Welririx.UI.Web.Controls
                     ValidationMessages[control.ClientID] = "Invalid value";
                 }
             }
+        }
+
+        /// <summary>A value as the controls show it: a date as yyyy-MM-dd (none as empty), numbers invariant.</summary>
+        internal static string Display(object value)
+        {
+            return value is DateTime ? ((DateTime)value == DateTime.MinValue ? "" : ((DateTime)value).ToString("yyyy-MM-dd"))
+                : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         protected override void OnPreRender(EventArgs e)

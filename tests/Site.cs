@@ -142,7 +142,7 @@ namespace Tests
             Match grid = Regex.Match(Html, "<table class=\"grid\" id=\"[\\w]*" + gridId + "\">.*?</table>", RegexOptions.Singleline);
             Assert.True(grid.Success, "no grid " + gridId);
             return Regex.Matches(grid.Value, "<tr data-key[^>]*>(.*?)</tr>").Cast<Match>()
-                .Select(row => Regex.Matches(row.Groups[1].Value, "<td>(.*?)</td>").Cast<Match>().Select(c => WebUtility.HtmlDecode(c.Groups[1].Value)).ToArray())
+                .Select(row => Regex.Matches(row.Groups[1].Value, "<td>([^<]*)</td>").Cast<Match>().Select(c => WebUtility.HtmlDecode(c.Groups[1].Value)).ToArray())
                 .ToList();
         }
 

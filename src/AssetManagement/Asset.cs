@@ -2,6 +2,8 @@ using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Property;
+using Welririx.UI.Web.Controls;
+using ListItem = System.Web.UI.WebControls.ListItem;
 
 namespace Welririx.AssetManagement
 {
@@ -203,6 +205,26 @@ namespace Welririx.AssetManagement
         public string Code { get; set; } = "";
         public string Description { get; set; } = "";
         public string Group { get; set; } = "";
+
+        /// <summary>Fills a drop-down box (if there is one) with the units of measure of a group.</summary>
+        public static Result Fill(DropDownBox box, string group)
+        {
+            if (box == null)
+            {
+                return Result.Success;
+            }
+            ComponentCollection units = new ComponentCollection(typeof(UnitOfMeasure));
+            DBOperativeCollection ops = new DBOperativeCollection();
+            ops.Add(new IDOperativeByCommonID("AssetManagement", "UnitOfMeasure.Group", group));
+            Result result = units.Load(ops);
+            box.Items.Clear();
+            box.Items.Add(new ListItem("", ""));
+            foreach (UnitOfMeasure unit in units)
+            {
+                box.Items.Add(new ListItem(unit.Description, unit.Code));
+            }
+            return result;
+        }
     }
 
     public class SafetyMessage : ReadOnlyComponent

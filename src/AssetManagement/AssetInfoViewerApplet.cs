@@ -1,4 +1,3 @@
-using System.Web.UI.WebControls;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
@@ -40,22 +39,7 @@ namespace Welririx.AssetManagement
         /// <summary>Fills a drop-down box with the units of measure of a group.</summary>
         protected Result LoadUOMDropDownBox(string id, string group)
         {
-            DropDownBox box = FindControl(id) as DropDownBox;
-            if (box == null)
-            {
-                return Result.Success;
-            }
-            ComponentCollection units = new ComponentCollection(typeof(UnitOfMeasure));
-            DBOperativeCollection ops = new DBOperativeCollection();
-            ops.Add(new IDOperativeByCommonID("AssetManagement", "UnitOfMeasure.Group", group));
-            Result result = units.Load(ops);
-            box.Items.Clear();
-            box.Items.Add(new ListItem("", ""));
-            foreach (UnitOfMeasure unit in units)
-            {
-                box.Items.Add(new ListItem(unit.Description, unit.Code));
-            }
-            return result;
+            return UnitOfMeasure.Fill(FindControl(id) as DropDownBox, group);
         }
 
         /// <summary>Fills grid gdSafetyMessages with the safety messages of the asset.</summary>
@@ -96,6 +80,12 @@ namespace Welririx.AssetManagement
         public Result CreateAsset()
         {
             return OpenApplet(m_APP_CREATEASSET, null);
+        }
+
+        /// <summary>Opens the applet that creates a service inspection of this asset.</summary>
+        public Result CreateServiceInspection()
+        {
+            return OpenApplet(m_APP_CREATESERVINSP, m_AssetKey);
         }
 
         /// <summary>Shows the asset with the given key.</summary>

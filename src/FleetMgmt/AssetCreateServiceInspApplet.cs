@@ -1,9 +1,16 @@
 using Welririx.Core;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
 using Welririx.UI.Web;
+using Welririx.UI.Web.Controls;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>Creates a service inspection.</summary>
+    /// <summary>
+    /// Creates a service inspection of an asset: the user chooses one of the inspection types of
+    /// the access group, the asset, and enters the fields and observations; saving stores the
+    /// inspection with an index history row per index of its type and opens it for update.
+    /// </summary>
     public abstract class AssetCreateServiceInspApplet : VisualApplet
     {
         protected abstract string m_PAGE_CREATESERVINSP { get; }
@@ -25,5 +32,119 @@ namespace Welririx.AssetManagement.FleetMgmt
         protected abstract string m_APP_SEVERSEARCH { get; }
         protected abstract string m_APP_OBSSEARCH { get; }
         protected abstract string m_APP_COMPTYPESEARCH { get; }
+
+        private ServiceInspection Inspection { get { return (ServiceInspection)CompList.GetByID("ServiceInsp"); } }
+
+        public override Result InitView()
+        {
+            return OpenWindow(m_PAGE_CREATESERVINSP, Width, Height);
+        }
+
+        /// <summary>Opens the page for the asset with this key.</summary>
+        public override Result InitView(object assetKey)
+        {
+            Inspection.Asset.AssetKey = Converter.CastToInt(assetKey);
+            return InitView();
+        }
+
+        /// <summary>Offers the inspection types of the access group and fills the length units.</summary>
+        protected override Result InitialLoad(string id)
+        {
+            if (id != m_PAGE_CREATESERVINSPNAME)
+            {
+                return Result.Success;
+            }
+            ComponentCollection types = new ComponentCollection(NewComponent(m_MON_SERVINSPTYPE).GetType());
+            DBOperativeCollection ops = new DBOperativeCollection();
+            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", "ServiceInspectionType.AccessGroupPath", m_InspTypeAccessGroupPath));
+            Result result = types.Load(ops);
+            result += this.FillGrid("gdInspTypes", types);
+            result += UnitOfMeasure.Fill(FindControl("ddbLengthUOM") as DropDownBox, "LENGTH");
+            result += UnitOfMeasure.Fill(FindControl("ddbWidthUOM") as DropDownBox, "LENGTH");
+            return result + this.FillGrid("gdObservations", (ComponentCollection)CompList.GetByID("ServiceInspObservations"));
+        }
+
+        /// <summary>Chooses the inspection type with this key and shows the checks it requires.</summary>
+        public Result SelectInspectionType(params object[] keys)
+        {
+            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("ServiceInspType");
+            type.InspectionType = Converter.CastToInt(keys[0]);
+            Inspection.InspectionType.InspectionType = type.InspectionType;
+            return type.LoadByKey() + this.FillGrid("gdRequiredChecks", this.LoadChildren(m_MON_SERVINSPTYPEDETAIL + "Collection", type.InspectionType));
+        }
+
+        /// <summary>Shows the instructions of the chosen inspection type.</summary>
+        public Result OpenInstructions()
+        {
+            return OpenApplet(m_APP_INFOBUTTON, Inspection.InspectionType.InspectionType);
+        }
+
+        /// <summary>Adds the observation entered to those saved with the inspection, if the type defines its code and severity.</summary>
+        public Result AddObservation()
+        {
+            ServiceInspectionObservation observation = (ServiceInspectionObservation)CompList.GetByID("ServiceInspObservation");
+            if (!IsDefined(m_MON_SERVINSPTYPEOBS, "InspectionType.InspectionType", "ObservationCode", observation.ObservationCode, "")
+                || !IsDefined(m_MON_SERVINSPTYPESEV, "ObservationDefinitionKey.InspectionType.InspectionType", "ObservationDefinitionKey.ObservationCode", observation.ObservationCode, observation.Severity))
+            {
+                return Result.Failure(1, "The inspection type defines no observation " + observation.ObservationCode + " of severity " + observation.Severity + ".");
+            }
+            ComponentCollection observations = (ComponentCollection)CompList.GetByID("ServiceInspObservations");
+            observations.Add(observation);
+            CompList.Add(m_MON_SERVINSPOBS, "ServiceInspObservation");
+            return this.FillGrid("gdObservations", observations);
+        }
+
+        /// <summary>True when the chosen type has a definition (of the moniker) with that code, and that severity when one is given.</summary>
+        private bool IsDefined(string moniker, string typeColumn, string codeColumn, string code, string severity)
+        {
+            ComponentCollection definitions = new ComponentCollection(NewComponent(moniker).GetType());
+            DBOperativeCollection ops = new DBOperativeCollection();
+            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", "." + typeColumn, Inspection.InspectionType.InspectionType));
+            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", "." + codeColumn, code));
+            if (severity != "")
+            {
+                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".Severity", severity));
+            }
+            definitions.Load(ops);
+            return definitions.Count > 0;
+        }
+
+        /// <summary>Stores the inspection, its index history and observations, and opens it for update.</summary>
+        public override Result DefaultUpdateRule()
+        {
+            ServiceInspection inspection = Inspection;
+            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("ServiceInspType");
+            type.InspectionType = inspection.InspectionType.InspectionType;
+            if (type.LoadByKey().IsNoDataFound)
+            {
+                return Result.Failure(1, "Choose an inspection type.");
+            }
+            ComponentCollection assets = new ComponentCollection(typeof(Asset));
+            DBOperativeCollection ops = new DBOperativeCollection();
+            ops.Add(new IDOperativeByCommonID("AssetManagement", "Asset.AssetKey", inspection.Asset.AssetKey));
+            assets.Load(ops);
+            if (assets.Count == 0 || assets[0].GetType().Name.ToLowerInvariant() != m_ASSETTYPE)
+            {
+                return Result.Failure(1, "Choose a " + m_ASSETNAME + " to inspect.");
+            }
+            IAsset asset = (IAsset)assets[0];
+            inspection.Asset.AssetType = asset.AssetType.AssetType;
+            inspection.Asset.ID = asset.ID;
+            Result result = inspection.Save();
+            foreach (ServiceInspectionTypeIndex index in this.LoadChildren(m_MON_SERVINSPTYPEINDX + "Collection", inspection.InspectionType.InspectionType))
+            {
+                IndexHistory history = (IndexHistory)NewComponent(m_MON_INDXHIST);
+                history.InspectionNumber = inspection.InspectionNumber;
+                history.IndexKey = index.IndexKey;
+                history.Description = index.Description;
+                result += history.Save();
+            }
+            foreach (ServiceInspectionObservation observation in (ComponentCollection)CompList.GetByID("ServiceInspObservations"))
+            {
+                observation.InspectionNumber = inspection.InspectionNumber;
+                result += observation.Save();
+            }
+            return result.HasFailed ? result : OpenApplet(m_APP_INFOVIEWER, inspection.InspectionNumber);
+        }
     }
 }

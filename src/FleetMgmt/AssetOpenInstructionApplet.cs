@@ -3,9 +3,24 @@ using Welririx.UI.Web;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>Shows the instructions of an inspection type.</summary>
+    /// <summary>Shows the instructions stored on an inspection type.</summary>
     public abstract class AssetOpenInstructionApplet : VisualApplet
     {
         protected abstract string m_MON_SERVINSP { get; }
+
+        protected override Result SetDefaultValues()
+        {
+            Result result = base.SetDefaultValues();
+            CompList.Add(m_MON_SERVINSP, "InspType");
+            return result;
+        }
+
+        /// <summary>Loads the inspection type with this key and opens its instructions.</summary>
+        public override Result InitView(object inspectionType)
+        {
+            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("InspType");
+            type.InspectionType = Converter.CastToInt(inspectionType);
+            return type.LoadByKey() + OpenWindow(PagePath + "/InspectionInstructions.ascx", Width, Height);
+        }
     }
 }

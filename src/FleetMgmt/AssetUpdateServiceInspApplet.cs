@@ -3,7 +3,10 @@ using Welririx.UI.Web;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>Updates a service inspection.</summary>
+    /// <summary>
+    /// Updates a service inspection: its view shows the Information tab with the observations and
+    /// the type's required checks; the other tabs come through the SwapRule methods.
+    /// </summary>
     public abstract class AssetUpdateServiceInspApplet : VisualApplet
     {
         protected abstract string PageUrl { get; }
@@ -14,9 +17,67 @@ namespace Welririx.AssetManagement.FleetMgmt
         protected abstract string m_MON_SERVINSPTYPEDETAIL { get; }
         protected abstract string m_APP_CREATEOBS { get; }
         protected abstract string m_APP_INFOBUTTON { get; }
+
+        private ServiceInspection Inspection { get { return (ServiceInspection)CompList.GetByID("ServiceInsp"); } }
+
+        /// <summary>Loads the inspection with this number and its type, and opens the view.</summary>
+        public override Result InitView(object inspectionNumber)
+        {
+            Inspection.InspectionNumber = Converter.CastToInt(inspectionNumber);
+            Result result = Inspection.LoadByKey();
+            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("ServiceInspType");
+            type.InspectionType = Inspection.InspectionType.InspectionType;
+            result += type.LoadByKey();
+            return result.HasFailed ? result : OpenWindow(PageUrl, Width, Height);
+        }
+
+        /// <summary>Loads the Information tab with the observations of the inspection and the checks its type requires.</summary>
+        protected override Result InitialLoad(string id)
+        {
+            if (id != m_PAGE_UPDATESERVINSPNAME)
+            {
+                return Result.Success;
+            }
+            Result result = FillTab(null, "tpInformation", PageUrl.Replace(".ascx", "_Info.ascx"));
+            result += this.FillGrid("gdObservations", this.LoadChildren(Inspection.GetType().FullName + "ObservationCollection", Inspection.InspectionNumber));
+            return result + this.FillGrid("gdRequiredChecks", this.LoadChildren(m_MON_SERVINSPTYPEDETAIL + "Collection", Inspection.InspectionType.InspectionType));
+        }
+
+        public Result CreateObservation()
+        {
+            return OpenApplet(m_APP_CREATEOBS, Inspection.InspectionNumber);
+        }
+
+        public Result OpenInstructions()
+        {
+            return OpenApplet(m_APP_INFOBUTTON, Inspection.InspectionType.InspectionType);
+        }
+
+        /// <summary>Shows the index readings of the inspection, adding a row for each index its type gained since.</summary>
         protected Result RefreshResourceUsageGrid()
         {
-            return Result.Success;
+            Result result = Result.Success;
+            ChildCollection histories = (ChildCollection)CompList.GetByID("IndexHistories");
+            histories.ParentKey = Inspection.InspectionNumber;
+            histories.Load();
+            foreach (ServiceInspectionTypeIndex index in this.LoadChildren(m_MON_SERVINSPTYPEINDX + "Collection", Inspection.InspectionType.InspectionType))
+            {
+                bool recorded = false;
+                foreach (IndexHistory history in histories)
+                {
+                    recorded |= history.IndexKey == index.IndexKey;
+                }
+                if (!recorded)
+                {
+                    IndexHistory history = (IndexHistory)NewComponent(m_MON_INDXHIST);
+                    history.InspectionNumber = Inspection.InspectionNumber;
+                    history.IndexKey = index.IndexKey;
+                    history.Description = index.Description;
+                    result += history.Save();
+                }
+            }
+            histories.Load();
+            return result + this.FillGrid("gdResourceUsage", histories);
         }
     }
 }

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" Inherits="Welririx.UI.Web.Controls.Page" %>
 <html><head><title>Fleet Vehicle</title></head><body><form runat="server">
-<w:NavigationBar ID="nbInfoViewer" runat="server"><w:Button ID="btnSave" runat="server" Text="Save" Method="PreUpdateRule" /> <w:Button ID="btnNew" runat="server" Text="New" Method="CreateAsset" /></w:NavigationBar>
+<w:NavigationBar ID="nbInfoViewer" runat="server"><w:Button ID="btnSave" runat="server" Text="Save" Method="PreUpdateRule" /> <w:Button ID="btnNew" runat="server" Text="New" Method="CreateAsset" /> <w:Button ID="btnCreateInspection" runat="server" Text="Service inspection" Method="CreateServiceInspection" /></w:NavigationBar>
 <table>
 <tr><td>Unit ID</td><td><w:EditBox ID="EBUnitID" runat="server" Bind="Vehicle.ID" /></td></tr>
 <tr><td>Description</td><td><w:EditBox ID="EBDescription" runat="server" Bind="Vehicle.UnitDesc" /></td></tr>
