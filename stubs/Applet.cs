@@ -54,6 +54,8 @@ namespace Welririx.UI.Web
         internal string NextUrl;
         internal bool ReturningFromModal;
         internal string PendingRule;
+        internal object PendingArgument;
+        internal VisualApplet Opener;
         internal readonly Stack<string> ModalOpeners = new Stack<string>();
         internal readonly List<string> Messages = new List<string>();
         internal readonly Dictionary<string, string> Tabs = new Dictionary<string, string>();
@@ -167,7 +169,10 @@ namespace Welririx.UI.Web
             return OpenWindow(url, width, height);
         }
 
-        /// <summary>Goes back to the page that opened the modal window and runs the rule there.</summary>
+        /// <summary>
+        /// Goes back to the page that opened the modal window and runs the rule there, with this
+        /// applet as its argument: on this applet, or on the applet that opened this one.
+        /// </summary>
         public Result CloseModalView(string rule)
         {
             if (ModalOpeners.Count == 0)
@@ -175,8 +180,10 @@ namespace Welririx.UI.Web
                 return Result.Failure(1, "No modal window is open.");
             }
             NextUrl = ModalOpeners.Pop();
-            ReturningFromModal = true;
-            PendingRule = rule;
+            VisualApplet target = ModalOpeners.Count == 0 && Opener != null ? Opener : this;
+            target.ReturningFromModal = true;
+            target.PendingRule = rule;
+            target.PendingArgument = this;
             return Result.Success;
         }
 
@@ -185,10 +192,12 @@ namespace Welririx.UI.Web
             return CloseModalView((string)null);
         }
 
-        /// <summary>Creates another applet by moniker, starts it on the key and goes to its window.</summary>
+        /// <summary>Creates another applet by moniker, starts it on the key and goes to its window, modal to this one.</summary>
         public Result OpenApplet(string moniker, object key)
         {
-            VisualApplet applet = AppletHost.Start(moniker, key == null ? null : key.ToString());
+            VisualApplet applet = AppletHost.Start(moniker, key);
+            applet.Opener = this;
+            applet.ModalOpeners.Push(HttpContext.Current.Request.RawUrl);
             NextUrl = applet.NextUrl;
             applet.NextUrl = null;
             Messages.AddRange(applet.Messages);
@@ -250,20 +259,18 @@ namespace Welririx.UI.Web
     /// <summary>Starts applets in the session and makes the addresses of their windows.</summary>
     public static class AppletHost
     {
-        public static VisualApplet Start(string moniker, string key)
+        /// <summary>Starts an applet on a key; keys given as "3,4,5" become its record list and it starts on the first.</summary>
+        public static VisualApplet Start(string moniker, object key)
         {
             VisualApplet applet = (VisualApplet)ServerApplication.NewComponent(moniker);
             HttpContext.Current.Session["applet" + applet.Context.InstanceId] = applet;
             Result result = applet.SetDefaultValues();
-            if (key == null)
+            if (key is string)
             {
-                result += applet.InitView();
+                applet.RecordKeys.AddRange(((string)key).Split(','));
+                key = applet.RecordKeys[0];
             }
-            else
-            {
-                applet.RecordKeys.AddRange(key.Split(','));
-                result += applet.InitView(applet.RecordKeys[0]);
-            }
+            result += key == null ? applet.InitView() : applet.InitView(key);
             if (result.HasFailed && result.Message != null)
             {
                 applet.Messages.Add(result.Message);

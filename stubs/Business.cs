@@ -29,7 +29,7 @@ namespace Welririx.Core.Business
     /// </summary>
     public abstract class ReadOnlyComponent : IReadOnlyComponent
     {
-        protected internal abstract string KeyName { get; }
+        public abstract string KeyName { get; }
 
         public virtual Result LoadByKey()
         {

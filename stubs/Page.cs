@@ -99,7 +99,7 @@ namespace Welririx.UI.Web.Controls
                 Run("InitialLoad", null);
                 if (Applet.ReturningFromModal && Applet.PendingRule != null)
                 {
-                    Run(Applet.PendingRule, null);
+                    Run(Applet.PendingRule, Applet.PendingArgument);
                 }
                 Applet.ReturningFromModal = false;
                 Bind(false);

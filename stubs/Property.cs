@@ -13,7 +13,7 @@ namespace Welririx.Property
 
     public class Address : Component, IAddress
     {
-        protected internal override string KeyName { get { return "AddressKey"; } }
+        public override string KeyName { get { return "AddressKey"; } }
         public int AddressKey { get; set; }
         public string Description { get; set; } = "";
     }

@@ -86,7 +86,7 @@ namespace Welririx.AssetManagement
 
     public class Asset : Component, IAsset
     {
-        protected override string KeyName { get { return "AssetKey"; } }
+        public override string KeyName { get { return "AssetKey"; } }
         public int AssetKey { get; set; }
         public string ID { get; set; } = "";
         public string UnitDesc { get; set; } = "";
@@ -163,7 +163,7 @@ namespace Welririx.AssetManagement
 
     public class AssetLocation : ReadOnlyComponent, IAssetLocation
     {
-        protected override string KeyName { get { return "AssetLocationKey"; } }
+        public override string KeyName { get { return "AssetLocationKey"; } }
         public int AssetLocationKey { get; set; }
         public IAddress Address { get; } = new Address();
         public IAssetType AssetType { get; } = new AssetTypeValue();
@@ -187,7 +187,7 @@ namespace Welririx.AssetManagement
     /// <summary>How many assets of a type an address holds, in positions numbered from 1.</summary>
     public class AddressCapacity : ReadOnlyComponent
     {
-        protected override string KeyName { get { return "AddressCapacityKey"; } }
+        public override string KeyName { get { return "AddressCapacityKey"; } }
         public int AddressCapacityKey { get; set; }
         public IAddress Address { get; } = new Address();
         public IAssetType AssetType { get; } = new AssetTypeValue();
@@ -201,7 +201,7 @@ namespace Welririx.AssetManagement
 
     public class UnitOfMeasure : ReadOnlyComponent
     {
-        protected override string KeyName { get { return "Code"; } }
+        public override string KeyName { get { return "Code"; } }
         public string Code { get; set; } = "";
         public string Description { get; set; } = "";
         public string Group { get; set; } = "";
@@ -229,7 +229,7 @@ namespace Welririx.AssetManagement
 
     public class SafetyMessage : ReadOnlyComponent
     {
-        protected override string KeyName { get { return "SafetyMessageKey"; } }
+        public override string KeyName { get { return "SafetyMessageKey"; } }
         public int SafetyMessageKey { get; set; }
         public int AssetKey { get; set; }
         public string Message { get; set; } = "";

@@ -9,7 +9,8 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>
     /// Creates a service inspection of an asset: the user chooses one of the inspection types of
     /// the access group, the asset, and enters the fields and observations; saving stores the
-    /// inspection with an index history row per index of its type and opens it for update.
+    /// inspection with an index history row per index of its type and opens it for update. The
+    /// observation fields can be picked through the three searches.
     /// </summary>
     public abstract class AssetCreateServiceInspApplet : VisualApplet
     {
@@ -83,30 +84,37 @@ namespace Welririx.AssetManagement.FleetMgmt
         public Result AddObservation()
         {
             ServiceInspectionObservation observation = (ServiceInspectionObservation)CompList.GetByID("ServiceInspObservation");
-            if (!IsDefined(m_MON_SERVINSPTYPEOBS, "InspectionType.InspectionType", "ObservationCode", observation.ObservationCode, "")
-                || !IsDefined(m_MON_SERVINSPTYPESEV, "ObservationDefinitionKey.InspectionType.InspectionType", "ObservationDefinitionKey.ObservationCode", observation.ObservationCode, observation.Severity))
+            Result result = observation.DefinedFor(Inspection.InspectionType.InspectionType, NewComponent(m_MON_SERVINSPTYPEOBS).GetType(), NewComponent(m_MON_SERVINSPTYPESEV).GetType());
+            if (result.HasFailed)
             {
-                return Result.Failure(1, "The inspection type defines no observation " + observation.ObservationCode + " of severity " + observation.Severity + ".");
+                return result;
             }
             ComponentCollection observations = (ComponentCollection)CompList.GetByID("ServiceInspObservations");
             observations.Add(observation);
             CompList.Add(m_MON_SERVINSPOBS, "ServiceInspObservation");
-            return this.FillGrid("gdObservations", observations);
+            return result + this.FillGrid("gdObservations", observations);
         }
 
-        /// <summary>True when the chosen type has a definition (of the moniker) with that code, and that severity when one is given.</summary>
-        private bool IsDefined(string moniker, string typeColumn, string codeColumn, string code, string severity)
+        public Result SearchObservation()
         {
-            ComponentCollection definitions = new ComponentCollection(NewComponent(moniker).GetType());
-            DBOperativeCollection ops = new DBOperativeCollection();
-            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", "." + typeColumn, Inspection.InspectionType.InspectionType));
-            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", "." + codeColumn, code));
-            if (severity != "")
-            {
-                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".Severity", severity));
-            }
-            definitions.Load(ops);
-            return definitions.Count > 0;
+            return OpenApplet(m_APP_OBSSEARCH, Inspection.InspectionType.InspectionType);
+        }
+
+        public Result SearchSeverity()
+        {
+            return OpenApplet(m_APP_SEVERSEARCH, ((ServiceInspectionObservation)CompList.GetByID("ServiceInspObservation")).DefinitionIn(Inspection));
+        }
+
+        public Result SearchComponentType()
+        {
+            return OpenApplet(m_APP_COMPTYPESEARCH, Inspection);
+        }
+
+        /// <summary>Takes what the search chose into the observation entered.</summary>
+        public Result OnSearchClosed(params object[] search)
+        {
+            ((ServiceInspectionObservation)CompList.GetByID("ServiceInspObservation")).Take(((AssetSearchApplet)search[0]).Selected);
+            return Result.Success;
         }
 
         /// <summary>Stores the inspection, its index history and observations, and opens it for update.</summary>

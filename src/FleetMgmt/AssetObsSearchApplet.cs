@@ -1,13 +1,16 @@
 using Welririx.Core;
-using Welririx.UI.Web;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>Searches the observation definitions of an inspection type.</summary>
-    public abstract class AssetObsSearchApplet : VisualApplet
+    /// <summary>Searches the observation definitions of the inspection type m_ParentKey.</summary>
+    public abstract class AssetObsSearchApplet : AssetSearchApplet
     {
-        protected abstract string m_MONIKER { get; }
-        protected abstract string m_BIND { get; }
         protected int m_ParentKey;
+
+        public override Result InitView(object inspectionType)
+        {
+            m_ParentKey = Converter.CastToInt(inspectionType);
+            return InitView();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 
@@ -34,7 +35,7 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>A service inspection of an asset; the vehicle and equipment inspections share its key numbers.</summary>
     public class ServiceInspection : Component, IServiceInspection
     {
-        protected override string KeyName { get { return "InspectionNumber"; } }
+        public override string KeyName { get { return "InspectionNumber"; } }
         public int InspectionNumber { get; set; }
         public InspectionTypeRef InspectionType { get; } = new InspectionTypeRef();
         public AssetRef Asset { get; } = new AssetRef();
@@ -61,7 +62,7 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>A reading of an index of the inspection type, taken with an inspection.</summary>
     public abstract class IndexHistory : Component
     {
-        protected override string KeyName { get { return "IndexHistoryKey"; } }
+        public override string KeyName { get { return "IndexHistoryKey"; } }
         public int IndexHistoryKey { get; set; }
         public int InspectionNumber { get; set; }
         public int IndexKey { get; set; }
@@ -75,13 +76,63 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>An observation made on an inspection.</summary>
     public abstract class ServiceInspectionObservation : Component
     {
-        protected override string KeyName { get { return "ObservationKey"; } }
+        public override string KeyName { get { return "ObservationKey"; } }
         public int ObservationKey { get; set; }
         public int InspectionNumber { get; set; }
         public string ObservationCode { get; set; } = "";
         public string Severity { get; set; } = "";
         public string ComponentType { get; set; } = "";
         public string Comments { get; set; } = "";
+
+        /// <summary>The definition of this observation's code in the inspection's type.</summary>
+        public ObservationDefinitionRef DefinitionIn(ServiceInspection inspection)
+        {
+            ObservationDefinitionRef definition = new ObservationDefinitionRef { ObservationCode = ObservationCode };
+            definition.InspectionType.InspectionType = inspection.InspectionType.InspectionType;
+            return definition;
+        }
+
+        /// <summary>Takes the code of an observation definition, a severity or a component type chosen in a search.</summary>
+        public void Take(object chosen)
+        {
+            ServiceInspectionTypeObservation definition = chosen as ServiceInspectionTypeObservation;
+            ServiceInspectionTypeObSeverity severity = chosen as ServiceInspectionTypeObSeverity;
+            ComponentType componentType = chosen as ComponentType;
+            if (definition != null)
+            {
+                ObservationCode = definition.ObservationCode;
+            }
+            if (severity != null)
+            {
+                ObservationCode = severity.ObservationDefinitionKey.ObservationCode;
+                Severity = severity.Severity;
+            }
+            if (componentType != null)
+            {
+                ComponentType = componentType.Code;
+            }
+        }
+
+        /// <summary>Fails unless the inspection type defines the observation's code (a component of the first type) and its severity (of the second).</summary>
+        public Result DefinedFor(int inspectionType, Type definitions, Type severities)
+        {
+            DBOperativeCollection ops = new DBOperativeCollection();
+            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".InspectionType.InspectionType", inspectionType));
+            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".ObservationCode", ObservationCode));
+            ComponentCollection found = new ComponentCollection(definitions);
+            found.Load(ops);
+            if (found.Count > 0 && Severity != "")
+            {
+                ops = new DBOperativeCollection();
+                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".ObservationDefinitionKey.InspectionType.InspectionType", inspectionType));
+                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".ObservationDefinitionKey.ObservationCode", ObservationCode));
+                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".Severity", Severity));
+                found = new ComponentCollection(severities);
+                found.Load(ops);
+            }
+            return found.Count > 0 ? Result.Success
+                : Result.Failure(1, "The inspection type defines no observation " + ObservationCode + " of severity " + Severity + ".");
+        }
     }
 
     public class VEHServiceInspectionObservation : ServiceInspectionObservation { }

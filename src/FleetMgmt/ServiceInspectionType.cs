@@ -5,7 +5,7 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>A kind of service inspection, with its instructions and the access group it was created under.</summary>
     public abstract class ServiceInspectionType : Component
     {
-        protected override string KeyName { get { return "InspectionType"; } }
+        public override string KeyName { get { return "InspectionType"; } }
         public int InspectionType { get; set; }
         public string Description { get; set; } = "";
         public string Instructions { get; set; } = "";
@@ -19,7 +19,7 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>An index (a reading such as an odometer) that inspections of a type record.</summary>
     public abstract class ServiceInspectionTypeIndex : Component
     {
-        protected override string KeyName { get { return "IndexKey"; } }
+        public override string KeyName { get { return "IndexKey"; } }
         public int IndexKey { get; set; }
         public InspectionTypeRef InspectionType { get; } = new InspectionTypeRef();
         public string Description { get; set; } = "";
@@ -31,7 +31,7 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>A required check of an inspection type.</summary>
     public abstract class ServiceInspectionTypeDetail : Component
     {
-        protected override string KeyName { get { return "DetailLinkKey"; } }
+        public override string KeyName { get { return "DetailLinkKey"; } }
         public int DetailLinkKey { get; set; }
         public InspectionTypeRef InspectionType { get; } = new InspectionTypeRef();
         public int DetailKey { get; set; }
@@ -44,7 +44,7 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>An observation that inspections of a type may record.</summary>
     public abstract class ServiceInspectionTypeObservation : Component
     {
-        protected override string KeyName { get { return "ObservationKey"; } }
+        public override string KeyName { get { return "ObservationKey"; } }
         public int ObservationKey { get; set; }
         public InspectionTypeRef InspectionType { get; } = new InspectionTypeRef();
         public string ObservationCode { get; set; } = "";
@@ -64,7 +64,7 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>A severity that an observation of a type may have.</summary>
     public abstract class ServiceInspectionTypeObSeverity : Component
     {
-        protected override string KeyName { get { return "SeverityKey"; } }
+        public override string KeyName { get { return "SeverityKey"; } }
         public int SeverityKey { get; set; }
         public ObservationDefinitionRef ObservationDefinitionKey { get; } = new ObservationDefinitionRef();
         public string Severity { get; set; } = "";

@@ -30,9 +30,9 @@
 <fieldset><legend>Observations</legend>
 <w:Grid ID="gdObservations" runat="server"><w:GridColumn ID="gcObsCode" runat="server" Field="ObservationCode" Text="Observation" /><w:GridColumn ID="gcObsSeverity" runat="server" Field="Severity" Text="Severity" /><w:GridColumn ID="gcObsComponent" runat="server" Field="ComponentType" Text="Component type" /><w:GridColumn ID="gcObsComments" runat="server" Field="Comments" Text="Comments" /></w:Grid>
 <table>
-<tr><td>Observation</td><td><w:EditBox ID="EBObservationCode" runat="server" Bind="ServiceInspObservation.ObservationCode" /></td></tr>
-<tr><td>Severity</td><td><w:EditBox ID="EBSeverity" runat="server" Bind="ServiceInspObservation.Severity" /></td></tr>
-<tr><td>Component type</td><td><w:EditBox ID="EBComponentType" runat="server" Bind="ServiceInspObservation.ComponentType" /></td></tr>
+<tr><td>Observation</td><td><w:EditBox ID="EBObservationCode" runat="server" Bind="ServiceInspObservation.ObservationCode" /> <w:Button ID="btnSearchObservation" runat="server" Text="Choose" Method="SearchObservation" /></td></tr>
+<tr><td>Severity</td><td><w:EditBox ID="EBSeverity" runat="server" Bind="ServiceInspObservation.Severity" /> <w:Button ID="btnSearchSeverity" runat="server" Text="Choose" Method="SearchSeverity" /></td></tr>
+<tr><td>Component type</td><td><w:EditBox ID="EBComponentType" runat="server" Bind="ServiceInspObservation.ComponentType" /> <w:Button ID="btnSearchComponentType" runat="server" Text="Choose" Method="SearchComponentType" /></td></tr>
 <tr><td>Comments</td><td><w:EditBox ID="EBObsComments" runat="server" Bind="ServiceInspObservation.Comments" /></td></tr>
 </table>
 <w:Button ID="btnAddObservation" runat="server" Text="Add observation" Method="AddObservation" />
