@@ -1,10 +1,15 @@
+using System.Collections;
 using Welririx.Core;
-using Welririx.UI.Web;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>The hub of the inspection type setup.</summary>
-    public abstract class AssetInspectionTypeApplet : VisualApplet
+    /// <summary>
+    /// The hub of the inspection type setup: it lists the inspection types of m_AssetType and the
+    /// observations of the type chosen, and its tabs open the applets that it names for them.
+    /// </summary>
+    public abstract class AssetInspectionTypeApplet : AssetSetupApplet
     {
         protected abstract int m_AssetType { get; }
         protected abstract string m_MON_SERVINSPTYPEOBS { get; }
@@ -19,5 +24,62 @@ namespace Welririx.AssetManagement.FleetMgmt
         protected abstract string m_APP_SERVINSPTYPEOBSDETAIL { get; }
         protected abstract string m_APP_SERVINSPTYPESEVINFO { get; }
         protected abstract string m_APP_SERVINSPTYPECOMPINFO { get; }
+
+        protected override string SetupView { get { return "InspectionTypes.ascx"; } }
+
+        private ServiceInspectionType Type { get { return (ServiceInspectionType)CompList.GetByID("ServiceInspType"); } }
+        private ServiceInspectionTypeObservation Observation { get { return (ServiceInspectionTypeObservation)CompList.GetByID("ServInspTypeObs"); } }
+
+        protected override IEnumerable Rows
+        {
+            get
+            {
+                ComponentCollection types = new ComponentCollection(NewComponent(m_MON_SERVINSPTYPE).GetType());
+                DBOperativeCollection ops = new DBOperativeCollection();
+                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".AssetType", m_AssetType));
+                types.Load(ops);
+                return types;
+            }
+        }
+
+        protected override Result InitialLoad(string id)
+        {
+            return base.InitialLoad(id) + this.FillGrid("gdObservations", this.LoadChildren(m_MON_SERVINSPTYPEOBS + "Collection", Type.InspectionType));
+        }
+
+        public Result ChooseType(params object[] keys)
+        {
+            Type.InspectionType = Converter.CastToInt(keys[0]);
+            CompList.Add(m_MON_SERVINSPTYPEOBS, "ServInspTypeObs");
+            return Type.LoadByKey() + InitialLoad("");
+        }
+
+        public Result ChooseObservation(params object[] keys)
+        {
+            Observation.ObservationKey = Converter.CastToInt(keys[0]);
+            return Observation.LoadByKey();
+        }
+
+        /// <summary>Opens the applet of the tab for the type (or observation) chosen.</summary>
+        public Result OpenTab(params object[] tabs)
+        {
+            ObservationDefinitionRef observation = new ObservationDefinitionRef { ObservationCode = Observation.ObservationCode };
+            observation.InspectionType.InspectionType = Type.InspectionType;
+            if (Type.InspectionType == 0 && (string)tabs[0] != "tpTypes")
+            {
+                return Result.Failure(1, "Choose an inspection type.");
+            }
+            switch ((string)tabs[0])
+            {
+                case "tpTypes": return OpenApplet(m_APP_SERVINSPINFO, m_AssetType);
+                case "tpType": return OpenApplet(m_APP_SERVINSPTYPEINFO, Type.InspectionType);
+                case "tpIndexes": return OpenApplet(m_APP_SERVINSPTYPENDXINFO, Type.InspectionType);
+                case "tpChecks": return OpenApplet(m_APP_SERVINSPTYPEDETAIL, Type.InspectionType);
+                case "tpObservations": return OpenApplet(m_APP_SERVINSPTYPEOBSINFO, Type.InspectionType);
+                case "tpObservation": return OpenApplet(m_APP_SERVINSPTYPEOBSDETAIL, Observation.ObservationKey);
+                case "tpSeverities": return OpenApplet(m_APP_SERVINSPTYPESEVINFO, observation);
+                default: return OpenApplet(m_APP_SERVINSPTYPECOMPINFO, Type.InspectionType);
+            }
+        }
     }
 }

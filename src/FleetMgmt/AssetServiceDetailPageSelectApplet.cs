@@ -1,12 +1,7 @@
-using Welririx.Core;
-using Welririx.UI.Web;
-
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>Selects the page of a required check.</summary>
-    public abstract class AssetServiceDetailPageSelectApplet : VisualApplet
+    /// <summary>Searches the checks (m_MONIKER); the one chosen goes back to the opener.</summary>
+    public abstract class AssetServiceDetailPageSelectApplet : AssetSearchApplet
     {
-        protected abstract string m_MONIKER { get; }
-        protected abstract string m_BIND { get; }
     }
 }

@@ -1,12 +1,43 @@
+using System.Collections;
 using Welririx.Core;
-using Welririx.UI.Web;
+using Welririx.Core.Data;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>The index definitions of an inspection type.</summary>
-    public abstract class AssetServiceInspIndexInfoApplet : VisualApplet
+    /// <summary>Lists and adds the index definitions of an inspection type for the applet's asset type.</summary>
+    public abstract class AssetServiceInspIndexInfoApplet : AssetSetupApplet
     {
         protected abstract int m_AssetType { get; }
         protected abstract string m_MON_SERVINSPNDX { get; }
+
+        protected override string SetupView { get { return "ServiceInspIndexInfo.ascx"; } }
+
+        protected override Result SetDefaultValues()
+        {
+            Result result = base.SetDefaultValues();
+            CompList.Add(m_MON_SERVINSPNDX, "InspIndex");
+            return result;
+        }
+
+        protected override IEnumerable Rows
+        {
+            get
+            {
+                ChildCollection indexes = (ChildCollection)CompList.GetByID("InspIndexes");
+                indexes.ParentKey = m_SetupKey;
+                DBOperativeCollection ops = new DBOperativeCollection();
+                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".AssetType", m_AssetType));
+                indexes.Load(ops);
+                return indexes;
+            }
+        }
+
+        public Result AddIndex()
+        {
+            ServiceInspectionTypeIndex index = (ServiceInspectionTypeIndex)CompList.GetByID("InspIndex");
+            index.InspectionType.InspectionType = m_SetupKey;
+            index.AssetType = m_AssetType;
+            return AddNew("InspIndex", m_MON_SERVINSPNDX);
+        }
     }
 }

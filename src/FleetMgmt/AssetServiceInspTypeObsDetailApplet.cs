@@ -1,10 +1,17 @@
 using Welririx.Core;
-using Welririx.UI.Web;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>Edits an observation definition.</summary>
-    public abstract class AssetServiceInspTypeObsDetailApplet : VisualApplet
+    /// <summary>Edits the observation definition it opens on; DefaultUpdateRule saves it.</summary>
+    public abstract class AssetServiceInspTypeObsDetailApplet : AssetSetupApplet
     {
+        protected override string SetupView { get { return "ServiceInspTypeObsDetail.ascx"; } }
+
+        public override Result InitView(object observationKey)
+        {
+            ServiceInspectionTypeObservation observation = (ServiceInspectionTypeObservation)CompList.GetByID("InspTypeObs");
+            observation.ObservationKey = Converter.CastToInt(observationKey);
+            return observation.LoadByKey() + base.InitView(observationKey);
+        }
     }
 }

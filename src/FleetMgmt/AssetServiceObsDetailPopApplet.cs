@@ -1,13 +1,53 @@
+using System.Collections;
 using Welririx.Core;
-using Welririx.UI.Web;
+using Welririx.Core.Business;
+using Welririx.Core.Data;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>Goes from an observation to the applet that performs its check.</summary>
-    public abstract class AssetServiceObsDetailPopApplet : VisualApplet
+    /// <summary>
+    /// Observation counterpart of the check pop-up: for an observation definition it lists the
+    /// observations recorded with its code (m_MON_SERVINSPOBS), and goes on to the same page-select
+    /// and create-check applets, the latter for the definition's inspection type.
+    /// </summary>
+    public abstract class AssetServiceObsDetailPopApplet : AssetSetupApplet
     {
         protected abstract string m_MON_SERVINSPOBS { get; }
         protected abstract string m_APP_SERVINSPDETAILPAGESEL { get; }
         protected abstract string m_APP_SERVINSPCREATEDETAIL { get; }
+
+        private string m_ObservationCode;
+
+        protected override string SetupView { get { return "ServiceObsDetailPop.ascx"; } }
+
+        /// <summary>Opens on an observation definition.</summary>
+        public override Result InitView(object definition)
+        {
+            ObservationDefinitionRef observation = (ObservationDefinitionRef)definition;
+            m_ObservationCode = observation.ObservationCode;
+            return base.InitView(observation.InspectionType.InspectionType);
+        }
+
+        protected override IEnumerable Rows
+        {
+            get
+            {
+                ComponentCollection recorded = new ComponentCollection(NewComponent(m_MON_SERVINSPOBS).GetType());
+                DBOperativeCollection ops = new DBOperativeCollection();
+                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".ObservationCode", m_ObservationCode));
+                recorded.Load(ops);
+                return recorded;
+            }
+        }
+
+        public Result SelectPage()
+        {
+            return OpenApplet(m_APP_SERVINSPDETAILPAGESEL, null);
+        }
+
+        public Result AddCheck()
+        {
+            return OpenApplet(m_APP_SERVINSPCREATEDETAIL, m_SetupKey);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using Welririx.Core.Business;
 
+
 namespace Welririx.AssetManagement.FleetMgmt
 {
     /// <summary>A kind of service inspection, with its instructions and the access group it was created under.</summary>
@@ -11,10 +12,13 @@ namespace Welririx.AssetManagement.FleetMgmt
         public string Instructions { get; set; } = "";
         public string AccessGroupPath { get; set; } = "";
         public int ParentAccessGroupKey { get; set; }
+        public int AssetType { get; set; }
     }
 
     public class VEHServiceInspectionType : ServiceInspectionType { }
     public class FEQServiceInspectionType : ServiceInspectionType { }
+    public class VEHServiceInspectionTypeCollection : ComponentCollection { public VEHServiceInspectionTypeCollection() : base(typeof(VEHServiceInspectionType)) { } }
+    public class FEQServiceInspectionTypeCollection : ComponentCollection { public FEQServiceInspectionTypeCollection() : base(typeof(FEQServiceInspectionType)) { } }
 
     /// <summary>An index (a reading such as an odometer) that inspections of a type record.</summary>
     public abstract class ServiceInspectionTypeIndex : Component
@@ -23,10 +27,23 @@ namespace Welririx.AssetManagement.FleetMgmt
         public int IndexKey { get; set; }
         public InspectionTypeRef InspectionType { get; } = new InspectionTypeRef();
         public string Description { get; set; } = "";
+        public int AssetType { get; set; }
     }
 
     public class VEHServiceInspectionTypeIndex : ServiceInspectionTypeIndex { }
     public class FEQServiceInspectionTypeIndex : ServiceInspectionTypeIndex { }
+
+    /// <summary>A check that inspections may require, and the applet that performs it.</summary>
+    public abstract class ServiceInspectionDetail : ReadOnlyComponent
+    {
+        public override string KeyName { get { return "DetailKey"; } }
+        public int DetailKey { get; set; }
+        public string Description { get; set; } = "";
+        public string Applet { get; set; } = "";
+    }
+
+    public class VEHServiceInspectionDetail : ServiceInspectionDetail { }
+    public class FEQServiceInspectionDetail : ServiceInspectionDetail { }
 
     /// <summary>A required check of an inspection type.</summary>
     public abstract class ServiceInspectionTypeDetail : Component
@@ -78,4 +95,10 @@ namespace Welririx.AssetManagement.FleetMgmt
     public class FEQServiceInspectionTypeIndexCollection : ChildCollection { public FEQServiceInspectionTypeIndexCollection() : base(typeof(FEQServiceInspectionTypeIndex), "InspectionType.InspectionType") { } }
     public class VEHServiceInspectionTypeDetailCollection : ChildCollection { public VEHServiceInspectionTypeDetailCollection() : base(typeof(VEHServiceInspectionTypeDetail), "InspectionType.InspectionType") { } }
     public class FEQServiceInspectionTypeDetailCollection : ChildCollection { public FEQServiceInspectionTypeDetailCollection() : base(typeof(FEQServiceInspectionTypeDetail), "InspectionType.InspectionType") { } }
+    public class VEHServiceInspectionTypeObservationCollection : ChildCollection { public VEHServiceInspectionTypeObservationCollection() : base(typeof(VEHServiceInspectionTypeObservation), "InspectionType.InspectionType") { } }
+    public class FEQServiceInspectionTypeObservationCollection : ChildCollection { public FEQServiceInspectionTypeObservationCollection() : base(typeof(FEQServiceInspectionTypeObservation), "InspectionType.InspectionType") { } }
+    public class VEHServiceInspectionTypeObSeverityCollection : ChildCollection { public VEHServiceInspectionTypeObSeverityCollection() : base(typeof(VEHServiceInspectionTypeObSeverity), "ObservationDefinitionKey.InspectionType.InspectionType") { } }
+    public class FEQServiceInspectionTypeObSeverityCollection : ChildCollection { public FEQServiceInspectionTypeObSeverityCollection() : base(typeof(FEQServiceInspectionTypeObSeverity), "ObservationDefinitionKey.InspectionType.InspectionType") { } }
+    public class VEHServiceInspectionTypeCompCollection : ChildCollection { public VEHServiceInspectionTypeCompCollection() : base(typeof(VEHServiceInspectionTypeComp), "InspectionType.InspectionType") { } }
+    public class FEQServiceInspectionTypeCompCollection : ChildCollection { public FEQServiceInspectionTypeCompCollection() : base(typeof(FEQServiceInspectionTypeComp), "InspectionType.InspectionType") { } }
 }

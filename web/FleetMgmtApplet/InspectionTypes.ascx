@@ -1,0 +1,7 @@
+<%@ Control Language="C#" %>
+<h2>Inspection types</h2>
+<w:Grid ID="gdRows" runat="server" Method="ChooseType" MethodText="Choose"><w:GridColumn ID="gcInspectionType" runat="server" Field="InspectionType" Text="Type" /><w:GridColumn ID="gcDescription" runat="server" Field="Description" Text="Description" /></w:Grid>
+<p>Type chosen: <w:Label ID="lblType" runat="server" Bind="ServiceInspType.Description" /></p>
+<w:Grid ID="gdObservations" runat="server" Method="ChooseObservation" MethodText="Choose"><w:GridColumn ID="gcObsObservationCode" runat="server" Field="ObservationCode" Text="Observation" /><w:GridColumn ID="gcObsDescription" runat="server" Field="Description" Text="Description" /></w:Grid>
+<p>Observation chosen: <w:Label ID="lblObservation" runat="server" Bind="ServInspTypeObs.ObservationCode" /></p>
+<w:TabPane ID="tpSetup" runat="server"><w:TabPage ID="tpTypes" runat="server" Text="Types" Method="OpenTab" /><w:TabPage ID="tpType" runat="server" Text="Type" Method="OpenTab" /><w:TabPage ID="tpIndexes" runat="server" Text="Indexes" Method="OpenTab" /><w:TabPage ID="tpChecks" runat="server" Text="Required checks" Method="OpenTab" /><w:TabPage ID="tpObservations" runat="server" Text="Observations" Method="OpenTab" /><w:TabPage ID="tpObservation" runat="server" Text="Observation" Method="OpenTab" /><w:TabPage ID="tpSeverities" runat="server" Text="Severities" Method="OpenTab" /><w:TabPage ID="tpComponents" runat="server" Text="Component types" Method="OpenTab" /></w:TabPane>

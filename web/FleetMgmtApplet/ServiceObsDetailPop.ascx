@@ -1,0 +1,3 @@
+<%@ Control Language="C#" %>
+<w:NavigationBar ID="nbSetup" runat="server"><w:Button ID="btnSelectPage" runat="server" Text="Select a check" Method="SelectPage" /> <w:Button ID="btnAddCheck" runat="server" Text="Add a required check" Method="AddCheck" /> <w:Button ID="btnDefaultCancelRule" runat="server" Text="Back" Method="DefaultCancelRule" /></w:NavigationBar>
+<w:Grid ID="gdRows" runat="server"><w:GridColumn ID="gcInspectionNumber" runat="server" Field="InspectionNumber" Text="Inspection" /><w:GridColumn ID="gcObservationCode" runat="server" Field="ObservationCode" Text="Observation" /><w:GridColumn ID="gcSeverity" runat="server" Field="Severity" Text="Severity" /><w:GridColumn ID="gcComponentType" runat="server" Field="ComponentType" Text="Component type" /></w:Grid>
