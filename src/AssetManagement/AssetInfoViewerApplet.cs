@@ -45,18 +45,10 @@ namespace Welririx.AssetManagement
         /// <summary>Fills grid gdSafetyMessages with the safety messages of the asset.</summary>
         protected Result LoadSafetyMessageCollection()
         {
-            Grid grid = FindControl("gdSafetyMessages") as Grid;
-            if (grid == null)
-            {
-                return Result.Success;
-            }
             ComponentCollection messages = new ComponentCollection(typeof(SafetyMessage));
             DBOperativeCollection ops = new DBOperativeCollection();
             ops.Add(new IDOperativeByCommonID("AssetManagement", "SafetyMessage.AssetKey", m_AssetKey));
-            Result result = messages.Load(ops);
-            grid.State.ClearData();
-            grid.LoadRows(messages);
-            return result;
+            return messages.Load(ops) + this.FillGrid("gdSafetyMessages", messages);
         }
 
         /// <summary>True when another asset of the same type has the same unit ID.</summary>
