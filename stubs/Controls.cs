@@ -17,6 +17,10 @@ namespace Welririx.UI.Web.Controls
     {
         protected override void Render(HtmlTextWriter writer)
         {
+            if (!string.Equals(Attributes["Required"], "true", StringComparison.OrdinalIgnoreCase))
+            {
+                Attributes.Remove("Required");
+            }
             base.Render(writer);
             ((Page)Page).RenderValidationMessage(this, writer);
         }

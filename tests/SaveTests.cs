@@ -81,7 +81,7 @@ namespace Tests
             Browser browser = ChooseAddress(new Browser().Open(Vehicle + "9"), "4");
             Assert.Contains("id=\"swpLocationView_EBPosition\" Bind=\"Vehicle.Position\" Required=\"True\"", browser.Html);
             ChooseAddress(browser, "2");
-            Assert.Contains("Required=\"False\"", browser.Html);
+            Assert.Contains("id=\"swpLocationView_EBPosition\" Bind=\"Vehicle.Position\" />", browser.Html);
 
             browser = ChooseAddress(new Browser().Open(Equipment + "5"), "4");
             Assert.Contains("Bind=\"FleetEquipment.Position\" Required=\"True\"", browser.Html);
