@@ -106,7 +106,11 @@ namespace Welririx.UI.Web
             return result;
         }
 
-        public virtual Result DefaultCancelRule() { return Result.Success; }
+        /// <summary>Goes back from a modal window and runs nothing.</summary>
+        public virtual Result DefaultCancelRule()
+        {
+            return CloseModalView(false);
+        }
 
         public object NewComponent(string moniker)
         {
@@ -250,7 +254,6 @@ namespace Welririx.UI.Web
             ComponentCollection found = new ComponentCollection(example.GetType());
             Result result = found.Load(ops);
             Grid grid = Controls.Page.All(Page).OfType<Grid>().First();
-            grid.State.ClearData();
             grid.LoadRows(found);
             return result;
         }

@@ -225,9 +225,10 @@ namespace Welririx.UI.Web.Controls
             return State.SetCellData(rowKey, column, value);
         }
 
-        /// <summary>Adds a row for each component with the values of the columns' fields.</summary>
+        /// <summary>Replaces the rows with one for each component, with the values of the columns' fields.</summary>
         public void LoadRows(IEnumerable components)
         {
+            State.ClearData();
             foreach (ReadOnlyComponent component in components)
             {
                 string row = AddRow(PropertyPath.Get(component, component.KeyName));

@@ -13,7 +13,6 @@ namespace Welririx.AssetManagement
             Grid grid = applet.FindControl(gridId) as Grid;
             if (grid != null)
             {
-                grid.State.ClearData();
                 grid.LoadRows(rows);
             }
             return Result.Success;

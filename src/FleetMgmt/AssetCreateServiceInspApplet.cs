@@ -141,11 +141,7 @@ namespace Welririx.AssetManagement.FleetMgmt
             Result result = inspection.Save();
             foreach (ServiceInspectionTypeIndex index in this.LoadChildren(m_MON_SERVINSPTYPEINDX + "Collection", inspection.InspectionType.InspectionType))
             {
-                IndexHistory history = (IndexHistory)NewComponent(m_MON_INDXHIST);
-                history.InspectionNumber = inspection.InspectionNumber;
-                history.IndexKey = index.IndexKey;
-                history.Description = index.Description;
-                result += history.Save();
+                result += ((IndexHistory)NewComponent(m_MON_INDXHIST)).Record(index, inspection.InspectionNumber);
             }
             foreach (ServiceInspectionObservation observation in (ComponentCollection)CompList.GetByID("ServiceInspObservations"))
             {

@@ -65,10 +65,5 @@ namespace Welririx.AssetManagement.FleetMgmt
             result += result.HasFailed ? Result.Success : Observation.Save();
             return result.HasFailed ? result : CloseModalView(false);
         }
-
-        public override Result DefaultCancelRule()
-        {
-            return CloseModalView(false);
-        }
     }
 }

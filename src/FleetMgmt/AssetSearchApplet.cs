@@ -36,11 +36,6 @@ namespace Welririx.AssetManagement.FleetMgmt
             return PerformSearch();
         }
 
-        public override Result DefaultCancelRule()
-        {
-            return CloseModalView(false);
-        }
-
         /// <summary>Loads the component of the row with this key and goes back with it.</summary>
         public Result SelectRow(params object[] keys)
         {

@@ -43,10 +43,5 @@ namespace Welririx.AssetManagement.FleetMgmt
             CompList.Add(moniker, id);
             return result + InitialLoad("");
         }
-
-        public override Result DefaultCancelRule()
-        {
-            return CloseModalView(false);
-        }
     }
 }

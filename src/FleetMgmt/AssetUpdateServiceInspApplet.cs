@@ -69,11 +69,7 @@ namespace Welririx.AssetManagement.FleetMgmt
                 }
                 if (!recorded)
                 {
-                    IndexHistory history = (IndexHistory)NewComponent(m_MON_INDXHIST);
-                    history.InspectionNumber = Inspection.InspectionNumber;
-                    history.IndexKey = index.IndexKey;
-                    history.Description = index.Description;
-                    result += history.Save();
+                    result += ((IndexHistory)NewComponent(m_MON_INDXHIST)).Record(index, Inspection.InspectionNumber);
                 }
             }
             histories.Load();

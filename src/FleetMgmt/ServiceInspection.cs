@@ -68,6 +68,15 @@ namespace Welririx.AssetManagement.FleetMgmt
         public int IndexKey { get; set; }
         public string Description { get; set; } = "";
         public double Reading { get; set; }
+
+        /// <summary>Stores this as the row of an index of the type for an inspection.</summary>
+        public Result Record(ServiceInspectionTypeIndex index, int inspectionNumber)
+        {
+            InspectionNumber = inspectionNumber;
+            IndexKey = index.IndexKey;
+            Description = index.Description;
+            return Save();
+        }
     }
 
     public class VEHIndexHistory : IndexHistory { }
