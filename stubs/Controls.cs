@@ -12,14 +12,19 @@ using Welririx.Core.Business;
 
 namespace Welririx.UI.Web.Controls
 {
-    /// <summary>A text box; it shows its validation message beside it. Required="true" makes it required.</summary>
+    /// <summary>
+    /// A text box; it shows its validation message beside it. Required="true" makes it required:
+    /// the page checks it on save, so the browser gets aria-required, which blocks no button.
+    /// </summary>
     public class EditBox : TextBox
     {
         protected override void Render(HtmlTextWriter writer)
         {
-            if (!string.Equals(Attributes["Required"], "true", StringComparison.OrdinalIgnoreCase))
+            bool required = string.Equals(Attributes["Required"], "true", StringComparison.OrdinalIgnoreCase);
+            Attributes.Remove("Required");
+            if (required)
             {
-                Attributes.Remove("Required");
+                Attributes["aria-required"] = "true";
             }
             base.Render(writer);
             ((Page)Page).RenderValidationMessage(this, writer);

@@ -217,6 +217,9 @@ namespace Welririx.Core.Data
             }
         }
 
+        /// <summary>The last key given to a new row of each family: as a database's, a key is never given twice.</summary>
+        private static readonly Dictionary<Type, int> s_LastKeys = new Dictionary<Type, int>();
+
         /// <summary>Updates the row with the component's key, or inserts one (with a new key when it has none).</summary>
         public static Result Save(ReadOnlyComponent component, string keyName)
         {
@@ -235,7 +238,10 @@ namespace Welririx.Core.Data
                         {
                             root = root.BaseType;
                         }
-                        key = 1 + Select(root, new DBOperative[0]).Select(r => Converter.CastToInt(Value(r.Value, keyName))).DefaultIfEmpty(1).Max();
+                        int last;
+                        s_LastKeys.TryGetValue(root, out last);
+                        key = 1 + Math.Max(last, Select(root, new DBOperative[0]).Select(r => Converter.CastToInt(Value(r.Value, keyName))).DefaultIfEmpty(1).Max());
+                        s_LastKeys[root] = key;
                         PropertyPath.Set(component, keyName, key);
                     }
                     Table(Tables, type.Name).Add(row = new Dictionary<string, string>());

@@ -117,7 +117,8 @@ namespace Welririx.UI.Web.Controls
                     }
                 }
                 Bind(true);
-                string record = Request.Form["__nav"];
+                // A value that does not convert stops the rule, as an empty required box does.
+                string record = ValidationMessages.Count > 0 ? null : Request.Form["__nav"];
                 if (record != null)
                 {
                     int index = int.Parse(record);
@@ -125,7 +126,7 @@ namespace Welririx.UI.Web.Controls
                     Applet.RecordIndex = index;
                     Run(rule, Applet.RecordKeys[index]);
                 }
-                string[] command = (Request.Form["__cmd"] ?? "").Split(new[] { '|' }, 2);
+                string[] command = (ValidationMessages.Count > 0 ? "" : Request.Form["__cmd"] ?? "").Split(new[] { '|' }, 2);
                 if (command[0] != "")
                 {
                     Run(command[0], command.Length > 1 ? command[1] : null);
@@ -265,7 +266,7 @@ namespace Welririx.UI.Web.Controls
                 return;
             }
             StringWriter page = new StringWriter();
-            base.Render(new HtmlTextWriter(page));
+            base.Render(new HtmlTextWriter(page, ""));
             StringBuilder banner = new StringBuilder();
             if (HeaderTitle != null)
             {

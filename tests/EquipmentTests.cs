@@ -67,11 +67,15 @@ namespace Tests
         [Fact]
         public void TheCreateAssetActionOpensAnEmptyAssetThatSavingInserts()
         {
-            Browser browser = new Browser().Open(InfoViewer + "5").Command("CreateAsset");
+            new Browser().Open(InfoViewer + "10").Command("PreUpdateRule");
+            Browser browser = new Browser().Open(InfoViewer + "5").Command("CreateAsset").Command("Rule_swpSubunits|swpSubunits");
             Assert.Contains("/FleetApplet/Equipment/FleetEquipmentInfoViewer.aspx", browser.Url.ToString());
             Assert.Equal("", browser.Value("EBUnitID"));
+            Assert.Empty(browser.Rows("gdSubunits"));
             browser.Command("PreUpdateRule", "EBUnitID", "FEQ-900", "EBDescription", "Crane");
             Assert.Equal(new[] { "Crane" }, new Browser().Open(Lookup).Command("PerformSearch", "EBUnitID", "FEQ-900").Rows("gdSearch").Select(r => r[1]));
+            Assert.Empty(browser.Rows("gdSubunits"));
+            Assert.NotEqual("0", browser.Command("CreateServiceInspection").Value("ACAsset"));
 
             browser = new Browser().Open("/Applet.aspx?applet=Welririx.AssetManagement.Fleet.FleetVehicleInfoViewerApplet&key=2").Command("CreateAsset");
             Assert.Equal("", browser.Value("EBUnitID"));

@@ -29,12 +29,13 @@ namespace Tests
             browser.Command("AddObservation", "EBObservationCode", "TYR", "EBSeverity", "HIGH", "EBComponentType", "WHEEL");
             Assert.Equal(new[] { "TYR", "HIGH", "WHEEL", "" }, browser.Rows("gdObservations").Single());
 
+            string createPage = browser.Url.PathAndQuery;
             browser.Command("DefaultUpdateRule", "scheduledDateEditBox", "2026-12-20", "crewEditBox", "Night shift", "ebUsageReading", "1234");
             Assert.Contains("VEHUpdateServiceInsp.ascx", browser.Url.ToString());
             Assert.Equal("Night shift", browser.Value("crewEditBox"));
             Assert.Equal(new[] { "TYR", "HIGH", "WHEEL", "" }, browser.Rows("gdObservations").Single());
             Assert.Equal(new[] { "Check the tyre pressure" }, browser.Rows("gdRequiredChecks").Single());
-            browser.Command("SwapRule_Usage|tpUsage");
+            browser.Open(createPage).Command("DefaultUpdateRule").Command("SwapRule_Usage|tpUsage");
             Assert.Equal(new[] { "Odometer", "Engine hours" }, browser.Rows("gdResourceUsage").Select(r => r[0]));
             Assert.Equal("1234", browser.Value("ebUsageReading"));
         }
@@ -88,9 +89,10 @@ namespace Tests
             browser.Command("PerformSearch", "acAsset", "", "srCompDate$To", "", "ebInspNum", "3");
             Assert.Empty(browser.Rows("gLookupInsp"));
 
-            browser.Command("PerformSearch", "ebInspNum", "", "acAsset", "2").Command("DeleteSelected|2");
-            Assert.Empty(browser.Rows("gLookupInsp"));
-            Assert.Empty(new Browser().Open(Applet + "VEHLookupServiceInspApplet").Command("PerformSearch", "ebInspNum", "2").Rows("gLookupInsp"));
+            new Browser().Open(Applet + "VEHCreateServiceInspApplet&key=4").Command("SelectInspectionType|2").Command("DefaultUpdateRule");
+            string number = browser.Command("PerformSearch", "ebInspNum", "", "acAsset", "4").Rows("gLookupInsp").Single()[0];
+            Assert.Empty(browser.Command("DeleteSelected|" + number).Rows("gLookupInsp"));
+            Assert.Empty(new Browser().Open(Applet + "VEHLookupServiceInspApplet").Command("PerformSearch", "ebInspNum", number).Rows("gLookupInsp"));
         }
 
         [Fact]

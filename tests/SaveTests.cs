@@ -44,12 +44,16 @@ namespace Tests
         }
 
         [Fact]
-        public void ARequiredFieldLeftEmptyStopsTheSave()
+        public void ARequiredFieldLeftEmptyOrAValueThatDoesNotConvertStopsTheSave()
         {
             Browser browser = ChooseAddress(new Browser().Open(Vehicle + "9"), "4");
             browser.Command("PreUpdateRule", "EBPosition", "", "EBDescription", "Not saved");
             Assert.Contains("Required", browser.Html);
             Assert.NotEqual("Not saved", new Browser().Open(Vehicle + "9").Value("EBDescription"));
+
+            browser = new Browser().Open(Vehicle + "2").Command("PreUpdateRule", "EBDescription", "Not saved", "EBGVWeight", "heavy");
+            Assert.Contains("<span class=\"validation\">Invalid value</span>", browser.Html);
+            Assert.NotEqual("Not saved", new Browser().Open(Vehicle + "2").Value("EBDescription"));
         }
 
         [Fact]
@@ -79,12 +83,12 @@ namespace Tests
         public void ChoosingAnAddressMarksThePositionRequiredByItsRule()
         {
             Browser browser = ChooseAddress(new Browser().Open(Vehicle + "9"), "4");
-            Assert.Contains("id=\"swpLocationView_EBPosition\" Bind=\"Vehicle.Position\" Required=\"True\"", browser.Html);
+            Assert.Contains("id=\"swpLocationView_EBPosition\" Bind=\"Vehicle.Position\" aria-required=\"true\"", browser.Html);
             ChooseAddress(browser, "2");
             Assert.Contains("id=\"swpLocationView_EBPosition\" Bind=\"Vehicle.Position\" />", browser.Html);
 
             browser = ChooseAddress(new Browser().Open(Equipment + "5"), "4");
-            Assert.Contains("Bind=\"FleetEquipment.Position\" Required=\"True\"", browser.Html);
+            Assert.Contains("Bind=\"FleetEquipment.Position\" aria-required=\"true\"", browser.Html);
         }
 
         [Fact]

@@ -9,11 +9,11 @@ namespace Tests
     {
         private const string Applet = "/Applet.aspx?applet=Welririx.AssetManagement.FleetMgmt.";
 
-        /// <summary>Creates a type through the hub's Types tab and chooses it in the hub.</summary>
+        /// <summary>Creates a type through the Types applet started on its own and chooses it in the hub.</summary>
         private static Browser NewType(string kind, string description)
         {
-            Browser browser = new Browser().Open(Applet + kind + "InspectionTypeApplet").Command("OpenTab|tpTypes");
-            browser.Command("CreateType", "EBDescription", description, "EBInstructions", "Read the manual.").Command("DefaultCancelRule");
+            new Browser().Open(Applet + kind + "ServiceInspTypeInfoApplet").Command("CreateType", "EBDescription", description, "EBInstructions", "Read the manual.");
+            Browser browser = new Browser().Open(Applet + kind + "InspectionTypeApplet");
             return browser.Command("ChooseType|" + browser.Rows("gdRows").Last()[0]);
         }
 
@@ -31,6 +31,7 @@ namespace Tests
             browser.Command("ChooseType|" + key);
 
             browser.Command("OpenTab|tpType").Command("DefaultUpdateRule", "EBDescription", "Brake test on a slope").Command("DefaultCancelRule");
+            Assert.Contains("Bind=\"ServiceInspType.Description\">Brake test on a slope<", browser.Html);
             browser.Command("OpenTab|tpIndexes").Command("AddIndex", "EBDescription", "Pad thickness");
             Assert.Equal(new[] { "Pad thickness" }, browser.Rows("gdRows").Select(r => r[0]));
             browser.Command("DefaultCancelRule");
@@ -80,14 +81,26 @@ namespace Tests
         }
 
         [Fact]
-        public void AnObservationDefinitionShowsWhereItWasRecordedAndACheckOpensItsApplet()
+        public void AnObservationDefinitionShowsWhereItsTypeRecordedItAndAChecksApplet()
         {
             Browser browser = new Browser().Open(Applet + "VEHServiceInspTypeObsInfoApplet&key=2").Command("OpenObservation|2");
             Assert.Contains("ServiceObsDetailPop.ascx", browser.Url.ToString());
             Assert.Contains(new[] { "2", "TYR", "LOW", "WHEEL" }, browser.Rows("gdRows"));
-
-            browser = new Browser().Open(Applet + "VEHServiceDetailPopApplet&key=3").Command("PerformCheck");
+            browser.Command("SelectPage").Command("SelectRow|3");
             Assert.Contains("ServiceInspIndexInfo.ascx", browser.Url.ToString());
+            Assert.Equal(new[] { "Odometer", "Engine hours" }, browser.Rows("gdRows").Select(r => r[0]));
+
+            browser = NewType("VEH", "Tyre survey").Command("OpenTab|tpObservations").Command("AddObservation", "EBObservationCode", "TYR");
+            browser.Command("OpenObservation|" + browser.Html.Split(new[] { "value=\"OpenObservation|" }, 0)[1].Split('"')[0]);
+            Assert.Empty(browser.Rows("gdRows"));
+        }
+
+        [Fact]
+        public void ACheckIsPerformedOnTheTypeItIsAddedTo()
+        {
+            Browser browser = new Browser().Open(Applet + "VEHCreateServiceTypeDetailApplet&key=2").Command("OpenCheck|2").Command("PerformCheck");
+            Assert.Contains("ServiceInspTypeObsInfo.ascx", browser.Url.ToString());
+            Assert.Contains(new[] { "TYR", "Tyre wear" }, browser.Rows("gdRows"));
         }
     }
 }

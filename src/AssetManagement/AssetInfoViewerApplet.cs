@@ -12,8 +12,10 @@ namespace Welririx.AssetManagement
     /// </summary>
     public abstract class AssetInfoViewerApplet : VisualApplet
     {
-        protected int m_AssetKey;
         private string m_AssetID;
+
+        /// <summary>The key of the asset shown; a new asset has it once it is saved.</summary>
+        protected int m_AssetKey { get { return ((IAsset)CompList.GetByID(m_AssetID)).AssetKey; } }
 
         protected abstract string m_APP_CREATESERVINSP { get; }
         protected abstract string m_APP_CREATEASSET { get; }
@@ -23,16 +25,14 @@ namespace Welririx.AssetManagement
         protected Result InitInfoViewer(object objKey, string assetID)
         {
             m_AssetID = assetID;
-            m_AssetKey = Converter.CastToInt(objKey);
             IAsset asset = (IAsset)CompList.GetByID(assetID);
-            asset.AssetKey = m_AssetKey;
+            asset.AssetKey = Converter.CastToInt(objKey);
             return asset.LoadByKey();
         }
 
         /// <summary>The asset-level load of every page of the InfoViewer.</summary>
         protected Result InitialLoad(int assetKey, int assetType)
         {
-            m_AssetKey = assetKey;
             return Result.Success;
         }
 

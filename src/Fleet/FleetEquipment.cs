@@ -39,6 +39,12 @@ namespace Welririx.AssetManagement.Fleet
 
         public int SubunitOf { get; set; }
 
+        /// <summary>Key 0 is no asset (a new one not yet saved): nothing is its subunit.</summary>
+        Welririx.Core.Result IFleetEquipmentCollection.Load()
+        {
+            return SubunitOf == 0 ? Welririx.Core.Result.NoDataFound : Load();
+        }
+
         protected override void AddFilters(DBOperativeCollection ops)
         {
             ops.Add(new IDOperativeByCommonID("AssetManagement.Fleet", "FleetEquipment.SubunitOf.AssetKey", SubunitOf));

@@ -9,8 +9,8 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// <summary>
     /// Creates a service inspection of an asset: the user chooses one of the inspection types of
     /// the access group, the asset, and enters the fields and observations; saving stores the
-    /// inspection with an index history row per index of its type and opens it for update. The
-    /// observation fields can be picked through the three searches.
+    /// inspection (with an index history row per index of its type when it is new) and opens it
+    /// for update. The observation fields can be picked through the three searches.
     /// </summary>
     public abstract class AssetCreateServiceInspApplet : VisualApplet
     {
@@ -117,7 +117,7 @@ namespace Welririx.AssetManagement.FleetMgmt
             return Result.Success;
         }
 
-        /// <summary>Stores the inspection, its index history and observations, and opens it for update.</summary>
+        /// <summary>Stores the inspection, its index history (once, when it is inserted) and observations, and opens it for update.</summary>
         public override Result DefaultUpdateRule()
         {
             ServiceInspection inspection = Inspection;
@@ -138,10 +138,14 @@ namespace Welririx.AssetManagement.FleetMgmt
             IAsset asset = (IAsset)assets[0];
             inspection.Asset.AssetType = asset.AssetType.AssetType;
             inspection.Asset.ID = asset.ID;
+            bool inserting = inspection.InspectionNumber == 0;
             Result result = inspection.Save();
-            foreach (ServiceInspectionTypeIndex index in this.LoadChildren(m_MON_SERVINSPTYPEINDX + "Collection", inspection.InspectionType.InspectionType))
+            if (inserting)
             {
-                result += ((IndexHistory)NewComponent(m_MON_INDXHIST)).Record(index, inspection.InspectionNumber);
+                foreach (ServiceInspectionTypeIndex index in this.LoadChildren(m_MON_SERVINSPTYPEINDX + "Collection", inspection.InspectionType.InspectionType))
+                {
+                    result += ((IndexHistory)NewComponent(m_MON_INDXHIST)).Record(index, inspection.InspectionNumber);
+                }
             }
             foreach (ServiceInspectionObservation observation in (ComponentCollection)CompList.GetByID("ServiceInspObservations"))
             {

@@ -25,9 +25,13 @@ namespace Welririx.AssetManagement.FleetMgmt
             }
         }
 
+        /// <summary>Opens the check with this key in the pop-up, as a check of the type.</summary>
         public Result OpenCheck(params object[] keys)
         {
-            return OpenApplet(m_APP_SERVDETAILPOP, keys[0]);
+            ServiceInspectionTypeDetail link = (ServiceInspectionTypeDetail)NewComponent(m_MON_SERVINSPTYPEDETAIL);
+            link.InspectionType.InspectionType = m_SetupKey;
+            link.DetailKey = Converter.CastToInt(keys[0]);
+            return OpenApplet(m_APP_SERVDETAILPOP, link);
         }
 
         /// <summary>Requires the check that the pop-up chose, and goes back.</summary>

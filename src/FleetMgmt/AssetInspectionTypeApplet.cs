@@ -1,12 +1,11 @@
 using System.Collections;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Data;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
     /// <summary>
-    /// The hub of the inspection type setup: it lists the inspection types of m_AssetType and the
+    /// The hub of the inspection type setup: it lists the inspection types of its kind and the
     /// observations of the type chosen, and its tabs open the applets that it names for them.
     /// </summary>
     public abstract class AssetInspectionTypeApplet : AssetSetupApplet
@@ -35,23 +34,22 @@ namespace Welririx.AssetManagement.FleetMgmt
             get
             {
                 ComponentCollection types = new ComponentCollection(NewComponent(m_MON_SERVINSPTYPE).GetType());
-                DBOperativeCollection ops = new DBOperativeCollection();
-                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".AssetType", m_AssetType));
-                types.Load(ops);
+                types.Load();
                 return types;
             }
         }
 
+        /// <summary>Lists the types, and the type chosen (as a tab applet may have changed it) with its observations.</summary>
         protected override Result InitialLoad(string id)
         {
-            return base.InitialLoad(id) + this.FillGrid("gdObservations", this.LoadChildren(m_MON_SERVINSPTYPEOBS + "Collection", Type.InspectionType));
+            return Type.LoadByKey() + base.InitialLoad(id) + this.FillGrid("gdObservations", this.LoadChildren(m_MON_SERVINSPTYPEOBS + "Collection", Type.InspectionType));
         }
 
         public Result ChooseType(params object[] keys)
         {
             Type.InspectionType = Converter.CastToInt(keys[0]);
             CompList.Add(m_MON_SERVINSPTYPEOBS, "ServInspTypeObs");
-            return Type.LoadByKey() + InitialLoad("");
+            return InitialLoad("");
         }
 
         public Result ChooseObservation(params object[] keys)

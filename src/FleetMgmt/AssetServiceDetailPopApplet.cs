@@ -3,8 +3,9 @@ using Welririx.Core;
 namespace Welririx.AssetManagement.FleetMgmt
 {
     /// <summary>
-    /// Shows a check: Perform goes to the applet that performs it, Select picks another through
-    /// m_APP_SERVINSPDETAILPAGESEL, Choose goes back to the opener with it (OnCheckChosen).
+    /// Shows a check of an inspection type: Perform goes to the applet that performs it for the
+    /// type, Select picks another through m_APP_SERVINSPDETAILPAGESEL, Choose goes back to the
+    /// opener with it (OnCheckChosen).
     /// </summary>
     public abstract class AssetServiceDetailPopApplet : AssetSetupApplet
     {
@@ -23,15 +24,18 @@ namespace Welririx.AssetManagement.FleetMgmt
             return result;
         }
 
-        public override Result InitView(object detailKey)
+        /// <summary>Opens on a check of an inspection type.</summary>
+        public override Result InitView(object link)
         {
-            Check.DetailKey = Converter.CastToInt(detailKey);
-            return Check.LoadByKey() + base.InitView(detailKey);
+            ServiceInspectionTypeDetail detail = (ServiceInspectionTypeDetail)link;
+            Check.DetailKey = detail.DetailKey;
+            return Check.LoadByKey() + base.InitView(detail.InspectionType.InspectionType);
         }
 
+        /// <summary>Opens the applet that performs the check, on the inspection type.</summary>
         public Result PerformCheck()
         {
-            return OpenApplet(Check.Applet, null);
+            return OpenApplet(Check.Applet, m_SetupKey);
         }
 
         public Result SelectPage()

@@ -4,7 +4,7 @@ using Welririx.Core.Business;
 
 namespace Welririx.AssetManagement.FleetMgmt
 {
-    /// <summary>Lists the inspection types and creates one, for the asset type it opens on, in the access group.</summary>
+    /// <summary>Lists the inspection types of its kind and creates one in the access group.</summary>
     public abstract class AssetServiceInspTypeInfoApplet : AssetSetupApplet
     {
         protected abstract int m_InspTypeParentAccessGroupKey { get; }
@@ -29,7 +29,6 @@ namespace Welririx.AssetManagement.FleetMgmt
             ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("InspType");
             type.AccessGroupPath = m_InspTypeAccessGroupPath;
             type.ParentAccessGroupKey = m_InspTypeParentAccessGroupKey;
-            type.AssetType = m_SetupKey;
             return AddNew("InspType", m_MON_SERVINSPTYPE);
         }
     }

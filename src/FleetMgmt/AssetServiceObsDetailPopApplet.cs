@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using Welririx.Core;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
@@ -7,8 +8,9 @@ namespace Welririx.AssetManagement.FleetMgmt
 {
     /// <summary>
     /// Observation counterpart of the check pop-up: for an observation definition it lists the
-    /// observations recorded with its code (m_MON_SERVINSPOBS), and goes on to the same page-select
-    /// and create-check applets, the latter for the definition's inspection type.
+    /// observations recorded with its code on inspections of its type (m_MON_SERVINSPOBS), and goes
+    /// on to the same page-select and create-check applets: the check selected opens the applet
+    /// that performs it, and both are for the definition's inspection type.
     /// </summary>
     public abstract class AssetServiceObsDetailPopApplet : AssetSetupApplet
     {
@@ -32,9 +34,14 @@ namespace Welririx.AssetManagement.FleetMgmt
         {
             get
             {
-                ComponentCollection recorded = new ComponentCollection(NewComponent(m_MON_SERVINSPOBS).GetType());
+                ComponentCollection inspections = new ComponentCollection(typeof(ServiceInspection));
                 DBOperativeCollection ops = new DBOperativeCollection();
+                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".InspectionType.InspectionType", m_SetupKey));
+                inspections.Load(ops);
+                ComponentCollection recorded = new ComponentCollection(NewComponent(m_MON_SERVINSPOBS).GetType());
+                ops = new DBOperativeCollection();
                 ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".ObservationCode", m_ObservationCode));
+                ops.Add(new CodeInOperative("InspectionNumber", inspections.Cast<ServiceInspection>().Select(i => i.InspectionNumber.ToString()).ToList()));
                 recorded.Load(ops);
                 return recorded;
             }
@@ -43,6 +50,12 @@ namespace Welririx.AssetManagement.FleetMgmt
         public Result SelectPage()
         {
             return OpenApplet(m_APP_SERVINSPDETAILPAGESEL, null);
+        }
+
+        /// <summary>Opens the applet that performs the check chosen, on the inspection type.</summary>
+        public Result OnSearchClosed(params object[] search)
+        {
+            return OpenApplet(((ServiceInspectionDetail)((AssetSearchApplet)search[0]).Selected).Applet, m_SetupKey);
         }
 
         public Result AddCheck()

@@ -53,27 +53,12 @@ namespace Welririx.AssetManagement.FleetMgmt
             return OpenApplet(m_APP_INFOBUTTON, Inspection.InspectionType.InspectionType);
         }
 
-        /// <summary>Shows the index readings of the inspection, adding a row for each index its type gained since.</summary>
+        /// <summary>Shows the index history rows recorded with the inspection.</summary>
         protected Result RefreshResourceUsageGrid()
         {
-            Result result = Result.Success;
             ChildCollection histories = (ChildCollection)CompList.GetByID("IndexHistories");
             histories.ParentKey = Inspection.InspectionNumber;
-            histories.Load();
-            foreach (ServiceInspectionTypeIndex index in this.LoadChildren(m_MON_SERVINSPTYPEINDX + "Collection", Inspection.InspectionType.InspectionType))
-            {
-                bool recorded = false;
-                foreach (IndexHistory history in histories)
-                {
-                    recorded |= history.IndexKey == index.IndexKey;
-                }
-                if (!recorded)
-                {
-                    result += ((IndexHistory)NewComponent(m_MON_INDXHIST)).Record(index, Inspection.InspectionNumber);
-                }
-            }
-            histories.Load();
-            return result + this.FillGrid("gdResourceUsage", histories);
+            return histories.Load() + this.FillGrid("gdResourceUsage", histories);
         }
     }
 }

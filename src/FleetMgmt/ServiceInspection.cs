@@ -59,7 +59,7 @@ namespace Welririx.AssetManagement.FleetMgmt
     public class VEHServiceInspection : ServiceInspection, IVEHServiceInspection { }
     public class FEQServiceInspection : ServiceInspection, IFEQServiceInspection { }
 
-    /// <summary>A reading of an index of the inspection type, taken with an inspection.</summary>
+    /// <summary>An index of the inspection type, recorded with an inspection.</summary>
     public abstract class IndexHistory : Component
     {
         public override string KeyName { get { return "IndexHistoryKey"; } }
@@ -67,7 +67,6 @@ namespace Welririx.AssetManagement.FleetMgmt
         public int InspectionNumber { get; set; }
         public int IndexKey { get; set; }
         public string Description { get; set; } = "";
-        public double Reading { get; set; }
 
         /// <summary>Stores this as the row of an index of the type for an inspection.</summary>
         public Result Record(ServiceInspectionTypeIndex index, int inspectionNumber)

@@ -12,7 +12,6 @@ namespace Welririx.AssetManagement.FleetMgmt
         public string Instructions { get; set; } = "";
         public string AccessGroupPath { get; set; } = "";
         public int ParentAccessGroupKey { get; set; }
-        public int AssetType { get; set; }
     }
 
     public class VEHServiceInspectionType : ServiceInspectionType { }
