@@ -66,7 +66,7 @@ namespace Welririx.UI.Web
         protected VisualApplet()
         {
             CompList = new ComponentList(this);
-            Context = new Context { CurrentUser = new User { Name = "user" }, InstanceId = Interlocked.Increment(ref s_LastInstance).ToString() };
+            Context = new Context { CurrentUser = new User(), InstanceId = Interlocked.Increment(ref s_LastInstance).ToString() };
             Width = 800;
             Height = 600;
         }

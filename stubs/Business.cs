@@ -137,8 +137,6 @@ namespace Welririx.Core
     /// <summary>Reads and writes values by dotted property path ("Address.AddressKey").</summary>
     public static class PropertyPath
     {
-        private static readonly Dictionary<Type, string[]> s_Columns = new Dictionary<Type, string[]>();
-
         private static bool IsValue(Type type)
         {
             return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime);
@@ -162,15 +160,7 @@ namespace Welririx.Core
         /// <summary>The stored columns of a component type.</summary>
         public static string[] Columns(Type type)
         {
-            lock (s_Columns)
-            {
-                string[] columns;
-                if (!s_Columns.TryGetValue(type, out columns))
-                {
-                    s_Columns[type] = columns = Columns(Activator.CreateInstance(type), "").ToArray();
-                }
-                return columns;
-            }
+            return Columns(Activator.CreateInstance(type), "").ToArray();
         }
 
         /// <summary>The value properties of an object, those of its nested values under their path, and the key of a nested component.</summary>

@@ -1,14 +1,13 @@
 // Stand-in of the maker's platform (Welririx.Core): results, conversions, the component factory
 // and localized strings. Only what the module calls.
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
-using System.Reflection;
 using System.Resources;
 
 namespace Welririx.Core
 {
-    public enum ResultSeverity { Success, Information, Warning, Error }
+    public enum ResultSeverity { Success, Error }
 
     /// <summary>Outcome of an operation: success, no data found (a success) or a failure with a code.</summary>
     public class Result
@@ -34,8 +33,6 @@ namespace Welririx.Core
             if (b.HasFailed || b.IsNoDataFound) return b;
             return a;
         }
-
-        public override string ToString() { return IsSuccess ? "Success" : Code + ": " + Message; }
     }
 
     public static class Converter
@@ -53,14 +50,12 @@ namespace Welririx.Core
 
     public class User
     {
-        public string Name { get; set; }
     }
 
     /// <summary>Creates components and applets by moniker (the full class name) and loads local strings.</summary>
     public static class ServerApplication
     {
         public static readonly LocalStrings Strings = new LocalStrings();
-        private static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
 
         public static object NewComponent(string moniker)
         {
@@ -69,29 +64,12 @@ namespace Welririx.Core
 
         public static object NewComponent(string moniker, User user)
         {
-            Type type = FindType(moniker);
+            Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(moniker)).FirstOrDefault(t => t != null);
             if (type == null)
             {
                 throw new ArgumentException("Unknown moniker " + moniker);
             }
             return Activator.CreateInstance(type);
-        }
-
-        public static Type FindType(string fullName)
-        {
-            lock (s_Types)
-            {
-                Type found;
-                if (!s_Types.TryGetValue(fullName, out found))
-                {
-                    foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                    {
-                        found = found ?? assembly.GetType(fullName);
-                    }
-                    s_Types[fullName] = found;
-                }
-                return found;
-            }
         }
     }
 
@@ -102,14 +80,7 @@ namespace Welririx.Core
         {
             Type type = component.GetType();
             ResourceManager resources = new ResourceManager(type.Namespace + ".Resources.Strings", type.Assembly);
-            try
-            {
-                return resources.GetString(key, CultureInfo.CurrentUICulture) ?? key;
-            }
-            catch (MissingManifestResourceException)
-            {
-                return key;
-            }
+            return resources.GetString(key, CultureInfo.CurrentUICulture) ?? key;
         }
     }
 }

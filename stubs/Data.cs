@@ -173,20 +173,13 @@ namespace Welririx.Core.Data
         }
 
         /// <summary>The concrete types whose tables a type reads: itself and its subclasses.</summary>
-        private static readonly Dictionary<Type, Type[]> s_Families = new Dictionary<Type, Type[]>();
-
         private static IEnumerable<Type> Family(Type type)
         {
-            Type[] family;
-            if (!s_Families.TryGetValue(type, out family))
-            {
-                s_Families[type] = family = AppDomain.CurrentDomain.GetAssemblies()
+            return AppDomain.CurrentDomain.GetAssemblies()
                 .Where(a => !a.IsDynamic && a.GetReferencedAssemblies().Any(r => r.Name == typeof(DataStore).Assembly.GetName().Name) || a == type.Assembly)
                 .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
                 .Where(t => !t.IsAbstract && type.IsAssignableFrom(t))
-                .Distinct().ToArray();
-            }
-            return family;
+                .Distinct();
         }
 
         /// <summary>The rows of a type's family that meet every operative, with the type of their table.</summary>

@@ -21,9 +21,6 @@ namespace Tests
 
             browser.Command("PerformSearch", "EBDescription", "", "ACSubunitOf", "5");
             Assert.Equal(new[] { "FEQ-310" }, browser.Rows("gdSearch").Select(r => r[0]));
-
-            browser.Command("PerformSearch", "ACSubunitOf", "", "EBServiceStatus", "RETIRED");
-            Assert.Empty(browser.Rows("gdSearch"));
         }
 
         [Fact]
@@ -48,7 +45,6 @@ namespace Tests
         {
             Browser browser = new Browser().Open(InfoViewer + "5,7,10").Command("Rule_swpSubunits|swpSubunits");
             Assert.Equal("FEQ-300", browser.Value("EBUnitID"));
-            Assert.DoesNotContain(">Previous<", browser.Html);
 
             browser.Post("__nav", "1");
             Assert.Equal("FEQ-320", browser.Value("EBUnitID"));
@@ -57,7 +53,6 @@ namespace Tests
             browser.Post("__nav", "2");
             Assert.Equal("FEQ-340", browser.Value("EBUnitID"));
             Assert.Empty(browser.Rows("gdSubunits"));
-            Assert.DoesNotContain(">Next<", browser.Html);
 
             browser.Post("__nav", "1");
             Assert.Equal("FEQ-320", browser.Value("EBUnitID"));

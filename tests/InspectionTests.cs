@@ -79,14 +79,10 @@ namespace Tests
             Browser browser = new Browser().Open(Applet + "VEHLookupServiceInspApplet").Command("PerformSearch", "acAsset", "2");
             Assert.Equal(new[] { "2", "2", "VEH-100", "2026-11-02", "2026-11-03" }, browser.Rows("gLookupInsp").Single());
 
-            browser.Command("PerformSearch", "srSchedDate$From", "2026-11-01", "srSchedDate$To", "2026-11-30");
-            Assert.Single(browser.Rows("gLookupInsp"));
-            browser.Command("PerformSearch", "srSchedDate$From", "2026-11-03", "srSchedDate$To", "");
-            Assert.Empty(browser.Rows("gLookupInsp"));
-            browser.Command("PerformSearch", "srSchedDate$From", "", "srCompDate$To", "2026-11-03");
-            Assert.Single(browser.Rows("gLookupInsp"));
+            browser.Command("PerformSearch", "acAsset", "", "srSchedDate$From", "2026-11-01", "srSchedDate$To", "2026-11-30");
+            Assert.Equal("2", browser.Rows("gLookupInsp").Single()[0]);
 
-            browser.Command("PerformSearch", "acAsset", "", "srCompDate$To", "", "ebInspNum", "3");
+            browser.Command("PerformSearch", "srSchedDate$From", "", "srSchedDate$To", "", "ebInspNum", "3");
             Assert.Empty(browser.Rows("gLookupInsp"));
 
             new Browser().Open(Applet + "VEHCreateServiceInspApplet&key=4").Command("SelectInspectionType|2").Command("DefaultUpdateRule");

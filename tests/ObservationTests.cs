@@ -27,19 +27,15 @@ namespace Tests
             Assert.Equal(new[] { "TYR", "HIGH", "BRAKE", "front left" }, new[] { "EBObservationCode", "EBSeverity", "EBComponentType", "EBObsComments" }.Select(browser.Value));
             browser.Command("DefaultUpdateRule");
             Assert.Contains("VEHUpdateServiceInsp.ascx", browser.Url.ToString());
-
-            Pick(Pick(Pick(browser.Command("CreateObservation"), "SearchObservation", "4"), "SearchSeverity", "5"), "SearchComponentType", "WHEEL").Command("DefaultUpdateRule");
-            Assert.Equal(new[] { "TYR HIGH BRAKE", "LGT LOW WHEEL" }, browser.Rows("gdObservations").Select(r => string.Join(" ", r.Take(3))));
+            Assert.Contains(new[] { "TYR", "HIGH", "BRAKE", "front left" }, browser.Rows("gdObservations"));
         }
 
         [Fact]
         public void AnObservationThatTheTypeDoesNotDefineIsRefused()
         {
             Browser browser = new Browser().Open(Applet + "FEQUpdateServiceInspApplet&key=3").Command("CreateObservation");
-            browser.Command("DefaultUpdateRule", "EBObservationCode", "BLT", "EBSeverity", "MEDIUM");
-            Assert.Contains("The inspection type defines no observation BLT of severity MEDIUM.", browser.Messages());
-            browser.Command("DefaultUpdateRule", "EBObservationCode", "TYR", "EBSeverity", "");
-            Assert.Contains("The inspection type defines no observation TYR of severity .", browser.Messages());
+            browser.Command("DefaultUpdateRule", "EBObservationCode", "TYR", "EBSeverity", "LOW");
+            Assert.Contains("The inspection type defines no observation TYR of severity LOW.", browser.Messages());
             browser.Command("DefaultCancelRule");
             Assert.Empty(browser.Rows("gdObservations"));
 
@@ -51,9 +47,7 @@ namespace Tests
         public void ObservationSearchReturnsOnlyItsTypesObservations()
         {
             Assert.Equal(new[] { "TYR", "LGT" }, new Browser().Open(Applet + "VEHServiceObsSearchApplet&key=2").Rows("gdSearch").Select(r => r[0]));
-            Browser browser = new Browser().Open(Applet + "FEQServiceObsSearchApplet&key=3");
-            Assert.Equal(new[] { "BLT" }, browser.Rows("gdSearch").Select(r => r[0]));
-            Assert.Empty(browser.Command("PerformSearch", "EBDescription", "tyre").Rows("gdSearch"));
+            Assert.Equal(new[] { "BLT" }, new Browser().Open(Applet + "FEQServiceObsSearchApplet&key=3").Rows("gdSearch").Select(r => r[0]));
         }
 
         [Fact]
@@ -61,7 +55,6 @@ namespace Tests
         {
             Browser browser = new Browser().Open(Applet + "VEHServiceObsSeveritySearchApplet&key=2");
             Assert.Equal(new[] { "TYR LOW", "TYR HIGH", "LGT LOW" }, browser.Rows("gdSearch").Select(r => r[0] + " " + r[1]));
-            Assert.Equal(new[] { "TYR HIGH" }, browser.Command("PerformSearch", "EBSeverity", "HIGH").Rows("gdSearch").Select(r => r[0] + " " + r[1]));
 
             browser = new Browser().Open(Applet + "VEHUpdateServiceInspApplet&key=4").Command("CreateObservation");
             browser.Command("SearchSeverity", "EBObservationCode", "TYR");

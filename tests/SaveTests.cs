@@ -72,7 +72,6 @@ namespace Tests
             Assert.Contains("<span class=\"validation\">Another asset holds this position.", other.Html);
 
             browser.Command("PreUpdateRule", "EBPosition", "2");
-            browser.Command("PreUpdateRule", "EBPosition", "2");
             Assert.DoesNotContain("class=\"validation\"", browser.Html);
             other.Command("PreUpdateRule", "EBPosition", "1");
             Assert.DoesNotContain("class=\"validation\"", other.Html);

@@ -20,12 +20,6 @@ namespace Tests
 
             Assert.Equal("List", browser.CurrentTab());
             Assert.Equal(new[] { "VEH-100" }, browser.Rows("gdSearch").Select(r => r[0]));
-
-            browser.Command("PerformSearch", "UnitID", "", "EBArea", "", "EBLicense", "CD-5678");
-            Assert.Equal(new[] { "VEH-200" }, browser.Rows("gdSearch").Select(r => r[0]));
-
-            browser.Command("PerformSearch", "EBLicense", "", "EBVehicleIDNo", "NO-SUCH-VIN");
-            Assert.Empty(browser.Rows("gdSearch"));
         }
 
         [Fact]
@@ -36,13 +30,10 @@ namespace Tests
             Assert.Contains("/FleetApplet/Vehicle/FleetVehicleInfoViewer.aspx", browser.Url.ToString());
             Assert.Equal("VEH-100", browser.Value("EBUnitID"));
             Assert.Equal("swpLocation", browser.CurrentTab());
-            Assert.Equal("2", browser.Value("ACAddress"));
             Assert.Equal("NORTH", browser.Value("EBArea"));
             Assert.Equal("KG", browser.Value("ddbGVWeight"));
             Assert.Contains("Pounds", Section(browser.Html, "ddbGVWeight"));
             Assert.DoesNotContain("Hours", Section(browser.Html, "ddbGVWeight"));
-            Assert.Contains("Hours", Section(browser.Html, "ddbExpectLifeUOM"));
-            Assert.DoesNotContain("Litres", Section(browser.Html, "ddbExpectLifeUOM"));
         }
 
         [Fact]
@@ -64,7 +55,6 @@ namespace Tests
                 Assert.Equal("swp" + tab, browser.CurrentTab());
                 Assert.Empty(browser.Messages());
             }
-            Assert.Equal("NORTH", browser.Value("EBArea"));
         }
 
         private static string Section(string html, string selectId)

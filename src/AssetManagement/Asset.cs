@@ -161,12 +161,23 @@ namespace Welririx.AssetManagement
         }
     }
 
-    public class AssetLocation : ReadOnlyComponent, IAssetLocation
+    /// <summary>What is stored for an address and an asset type; Load finds it by both.</summary>
+    public abstract class AddressAssetTypeComponent : ReadOnlyComponent
+    {
+        public IAddress Address { get; } = new Address();
+        public IAssetType AssetType { get; } = new AssetTypeValue();
+
+        public override Result Load()
+        {
+            return LoadWhere("Address.AddressKey", "AssetType.AssetType");
+        }
+    }
+
+    /// <summary>The location stored for an address and an asset type.</summary>
+    public class AssetLocation : AddressAssetTypeComponent, IAssetLocation
     {
         public override string KeyName { get { return "AssetLocationKey"; } }
         public int AssetLocationKey { get; set; }
-        public IAddress Address { get; } = new Address();
-        public IAssetType AssetType { get; } = new AssetTypeValue();
         public string Area { get; set; } = "";
         public string SubArea { get; set; } = "";
         public string District { get; set; } = "";
@@ -176,27 +187,14 @@ namespace Welririx.AssetManagement
         public double XCoordinate { get; set; }
         public double YCoordinate { get; set; }
         public double ZCoordinate { get; set; }
-
-        /// <summary>Loads the location stored for the address and asset type.</summary>
-        public override Result Load()
-        {
-            return LoadWhere("Address.AddressKey", "AssetType.AssetType");
-        }
     }
 
     /// <summary>How many assets of a type an address holds, in positions numbered from 1.</summary>
-    public class AddressCapacity : ReadOnlyComponent
+    public class AddressCapacity : AddressAssetTypeComponent
     {
         public override string KeyName { get { return "AddressCapacityKey"; } }
         public int AddressCapacityKey { get; set; }
-        public IAddress Address { get; } = new Address();
-        public IAssetType AssetType { get; } = new AssetTypeValue();
         public int Capacity { get; set; }
-
-        public override Result Load()
-        {
-            return LoadWhere("Address.AddressKey", "AssetType.AssetType");
-        }
     }
 
     public class UnitOfMeasure : ReadOnlyComponent
@@ -213,17 +211,13 @@ namespace Welririx.AssetManagement
             {
                 return Result.Success;
             }
-            ComponentCollection units = new ComponentCollection(typeof(UnitOfMeasure));
-            DBOperativeCollection ops = new DBOperativeCollection();
-            ops.Add(new IDOperativeByCommonID("AssetManagement", "UnitOfMeasure.Group", group));
-            Result result = units.Load(ops);
             box.Items.Clear();
             box.Items.Add(new ListItem("", ""));
-            foreach (UnitOfMeasure unit in units)
+            foreach (UnitOfMeasure unit in AppletExtensions.LoadWhere(typeof(UnitOfMeasure), "Group", group))
             {
                 box.Items.Add(new ListItem(unit.Description, unit.Code));
             }
-            return result;
+            return Result.Success;
         }
     }
 

@@ -45,20 +45,13 @@ namespace Welririx.AssetManagement
         /// <summary>Fills grid gdSafetyMessages with the safety messages of the asset.</summary>
         protected Result LoadSafetyMessageCollection()
         {
-            ComponentCollection messages = new ComponentCollection(typeof(SafetyMessage));
-            DBOperativeCollection ops = new DBOperativeCollection();
-            ops.Add(new IDOperativeByCommonID("AssetManagement", "SafetyMessage.AssetKey", m_AssetKey));
-            return messages.Load(ops) + this.FillGrid("gdSafetyMessages", messages);
+            return this.FillGrid("gdSafetyMessages", AppletExtensions.LoadWhere(typeof(SafetyMessage), "AssetKey", m_AssetKey));
         }
 
         /// <summary>True when another asset of the same type has the same unit ID.</summary>
         protected bool IsDuplicateID(IAsset asset)
         {
-            ComponentCollection same = new ComponentCollection(asset.GetType());
-            DBOperativeCollection ops = new DBOperativeCollection();
-            ops.Add(new IDOperativeByCommonID("AssetManagement", "Asset.ID", asset.ID));
-            same.Load(ops);
-            foreach (IAsset other in same)
+            foreach (IAsset other in AppletExtensions.LoadWhere(asset.GetType(), "ID", asset.ID))
             {
                 if (other.AssetKey != asset.AssetKey)
                 {

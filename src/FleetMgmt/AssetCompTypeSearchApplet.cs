@@ -37,11 +37,7 @@ namespace Welririx.AssetManagement.FleetMgmt
         /// <summary>Adds the component type codes (at m_COMPTYPE) of the components of a moniker whose column holds the key.</summary>
         private void AddCodes(string moniker, string column, int key, ISet<string> codes)
         {
-            ComponentCollection components = new ComponentCollection(NewComponent(moniker).GetType());
-            DBOperativeCollection ops = new DBOperativeCollection();
-            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", "." + column, key));
-            components.Load(ops);
-            foreach (object component in components)
+            foreach (object component in AppletExtensions.LoadWhere(NewComponent(moniker).GetType(), column, key))
             {
                 codes.Add((string)PropertyPath.Get(component, m_COMPTYPE));
             }

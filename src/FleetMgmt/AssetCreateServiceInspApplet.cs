@@ -10,9 +10,9 @@ namespace Welririx.AssetManagement.FleetMgmt
     /// Creates a service inspection of an asset: the user chooses one of the inspection types of
     /// the access group, the asset, and enters the fields and observations; saving stores the
     /// inspection (with an index history row per index of its type when it is new) and opens it
-    /// for update. The observation fields can be picked through the three searches.
+    /// for update.
     /// </summary>
-    public abstract class AssetCreateServiceInspApplet : VisualApplet
+    public abstract class AssetCreateServiceInspApplet : AssetServiceInspObsBaseApplet
     {
         protected abstract string m_PAGE_CREATESERVINSP { get; }
         protected abstract string m_PAGE_CREATESERVINSPNAME { get; }
@@ -24,17 +24,10 @@ namespace Welririx.AssetManagement.FleetMgmt
         protected abstract string m_MON_SERVINSP { get; }
         protected abstract string m_MON_INDXHIST { get; }
         protected abstract string m_MON_SERVINSPTYPEINDX { get; }
-        protected abstract string m_MON_SERVINSPTYPEOBS { get; }
-        protected abstract string m_MON_SERVINSPTYPESEV { get; }
         protected abstract string m_MON_SERVINSPOBS { get; }
         protected abstract string m_MON_SAMPLEUNIT { get; }
         protected abstract string m_APP_INFOVIEWER { get; }
         protected abstract string m_APP_INFOBUTTON { get; }
-        protected abstract string m_APP_SEVERSEARCH { get; }
-        protected abstract string m_APP_OBSSEARCH { get; }
-        protected abstract string m_APP_COMPTYPESEARCH { get; }
-
-        private ServiceInspection Inspection { get { return (ServiceInspection)CompList.GetByID("ServiceInsp"); } }
 
         public override Result InitView()
         {
@@ -55,11 +48,7 @@ namespace Welririx.AssetManagement.FleetMgmt
             {
                 return Result.Success;
             }
-            ComponentCollection types = new ComponentCollection(NewComponent(m_MON_SERVINSPTYPE).GetType());
-            DBOperativeCollection ops = new DBOperativeCollection();
-            ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", "ServiceInspectionType.AccessGroupPath", m_InspTypeAccessGroupPath));
-            Result result = types.Load(ops);
-            result += this.FillGrid("gdInspTypes", types);
+            Result result = this.FillGrid("gdInspTypes", AppletExtensions.LoadWhere(NewComponent(m_MON_SERVINSPTYPE).GetType(), "AccessGroupPath", m_InspTypeAccessGroupPath));
             result += UnitOfMeasure.Fill(FindControl("ddbLengthUOM") as DropDownBox, "LENGTH");
             result += UnitOfMeasure.Fill(FindControl("ddbWidthUOM") as DropDownBox, "LENGTH");
             return result + this.FillGrid("gdObservations", (ComponentCollection)CompList.GetByID("ServiceInspObservations"));
@@ -68,10 +57,8 @@ namespace Welririx.AssetManagement.FleetMgmt
         /// <summary>Chooses the inspection type with this key and shows the checks it requires.</summary>
         public Result SelectInspectionType(params object[] keys)
         {
-            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("ServiceInspType");
-            type.InspectionType = Converter.CastToInt(keys[0]);
-            Inspection.InspectionType.InspectionType = type.InspectionType;
-            return type.LoadByKey() + this.FillGrid("gdRequiredChecks", this.LoadChildren(m_MON_SERVINSPTYPEDETAIL + "Collection", type.InspectionType));
+            Inspection.InspectionType.InspectionType = Converter.CastToInt(keys[0]);
+            return this.LoadByKey("ServiceInspType", keys[0]) + this.FillGrid("gdRequiredChecks", this.LoadChildren(m_MON_SERVINSPTYPEDETAIL + "Collection", Inspection.InspectionType.InspectionType));
         }
 
         /// <summary>Shows the instructions of the chosen inspection type.</summary>
@@ -83,54 +70,26 @@ namespace Welririx.AssetManagement.FleetMgmt
         /// <summary>Adds the observation entered to those saved with the inspection, if the type defines its code and severity.</summary>
         public Result AddObservation()
         {
-            ServiceInspectionObservation observation = (ServiceInspectionObservation)CompList.GetByID("ServiceInspObservation");
-            Result result = observation.DefinedFor(Inspection.InspectionType.InspectionType, NewComponent(m_MON_SERVINSPTYPEOBS).GetType(), NewComponent(m_MON_SERVINSPTYPESEV).GetType());
+            Result result = ObservationIsDefined();
             if (result.HasFailed)
             {
                 return result;
             }
             ComponentCollection observations = (ComponentCollection)CompList.GetByID("ServiceInspObservations");
-            observations.Add(observation);
+            observations.Add(Observation);
             CompList.Add(m_MON_SERVINSPOBS, "ServiceInspObservation");
             return result + this.FillGrid("gdObservations", observations);
-        }
-
-        public Result SearchObservation()
-        {
-            return OpenApplet(m_APP_OBSSEARCH, Inspection.InspectionType.InspectionType);
-        }
-
-        public Result SearchSeverity()
-        {
-            return OpenApplet(m_APP_SEVERSEARCH, ((ServiceInspectionObservation)CompList.GetByID("ServiceInspObservation")).DefinitionIn(Inspection));
-        }
-
-        public Result SearchComponentType()
-        {
-            return OpenApplet(m_APP_COMPTYPESEARCH, Inspection);
-        }
-
-        /// <summary>Takes what the search chose into the observation entered.</summary>
-        public Result OnSearchClosed(params object[] search)
-        {
-            ((ServiceInspectionObservation)CompList.GetByID("ServiceInspObservation")).Take(((AssetSearchApplet)search[0]).Selected);
-            return Result.Success;
         }
 
         /// <summary>Stores the inspection, its index history (once, when it is inserted) and observations, and opens it for update.</summary>
         public override Result DefaultUpdateRule()
         {
             ServiceInspection inspection = Inspection;
-            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("ServiceInspType");
-            type.InspectionType = inspection.InspectionType.InspectionType;
-            if (type.LoadByKey().IsNoDataFound)
+            if (this.LoadByKey("ServiceInspType", inspection.InspectionType.InspectionType).IsNoDataFound)
             {
                 return Result.Failure(1, "Choose an inspection type.");
             }
-            ComponentCollection assets = new ComponentCollection(typeof(Asset));
-            DBOperativeCollection ops = new DBOperativeCollection();
-            ops.Add(new IDOperativeByCommonID("AssetManagement", "Asset.AssetKey", inspection.Asset.AssetKey));
-            assets.Load(ops);
+            ComponentCollection assets = AppletExtensions.LoadWhere(typeof(Asset), "AssetKey", inspection.Asset.AssetKey);
             if (assets.Count == 0 || assets[0].GetType().Name.ToLowerInvariant() != m_ASSETTYPE)
             {
                 return Result.Failure(1, "Choose a " + m_ASSETNAME + " to inspect.");

@@ -18,9 +18,7 @@ namespace Welririx.AssetManagement.FleetMgmt
         /// <summary>Loads the inspection type with this key and opens its instructions.</summary>
         public override Result InitView(object inspectionType)
         {
-            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("InspType");
-            type.InspectionType = Converter.CastToInt(inspectionType);
-            return type.LoadByKey() + OpenWindow(PagePath + "/InspectionInstructions.ascx", Width, Height);
+            return this.LoadByKey("InspType", inspectionType) + OpenWindow(PagePath + "/InspectionInstructions.ascx", Width, Height);
         }
     }
 }

@@ -17,19 +17,11 @@ namespace Welririx.AssetManagement.FleetMgmt
 
         public ServiceInspectionDetail Check { get { return (ServiceInspectionDetail)CompList.GetByID("ServiceInspDetail"); } }
 
-        protected override Result SetDefaultValues()
-        {
-            Result result = base.SetDefaultValues();
-            CompList.Add(m_MON_SERVINSPDETAIL, "ServiceInspDetail");
-            return result;
-        }
-
         /// <summary>Opens on a check of an inspection type.</summary>
         public override Result InitView(object link)
         {
             ServiceInspectionTypeDetail detail = (ServiceInspectionTypeDetail)link;
-            Check.DetailKey = detail.DetailKey;
-            return Check.LoadByKey() + base.InitView(detail.InspectionType.InspectionType);
+            return this.LoadByKey("ServiceInspDetail", detail.DetailKey) + base.InitView(detail.InspectionType.InspectionType);
         }
 
         /// <summary>Opens the applet that performs the check, on the inspection type.</summary>

@@ -19,9 +19,7 @@ namespace Welririx.AssetManagement.FleetMgmt
 
         public override Result InitView(object inspectionType)
         {
-            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("InspType");
-            type.InspectionType = Converter.CastToInt(inspectionType);
-            return type.LoadByKey() + base.InitView(inspectionType);
+            return this.LoadByKey("InspType", inspectionType) + base.InitView(inspectionType);
         }
 
         protected override IEnumerable Rows { get { return this.LoadChildren(m_MON_SERVTYPES + "CompCollection", m_SetupKey); } }

@@ -9,9 +9,7 @@ namespace Welririx.AssetManagement.FleetMgmt
 
         public override Result InitView(object observationKey)
         {
-            ServiceInspectionTypeObservation observation = (ServiceInspectionTypeObservation)CompList.GetByID("InspTypeObs");
-            observation.ObservationKey = Converter.CastToInt(observationKey);
-            return observation.LoadByKey() + base.InitView(observationKey);
+            return this.LoadByKey("InspTypeObs", observationKey) + base.InitView(observationKey);
         }
     }
 }

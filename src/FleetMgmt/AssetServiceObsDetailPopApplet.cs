@@ -34,12 +34,9 @@ namespace Welririx.AssetManagement.FleetMgmt
         {
             get
             {
-                ComponentCollection inspections = new ComponentCollection(typeof(ServiceInspection));
-                DBOperativeCollection ops = new DBOperativeCollection();
-                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".InspectionType.InspectionType", m_SetupKey));
-                inspections.Load(ops);
+                ComponentCollection inspections = AppletExtensions.LoadWhere(typeof(ServiceInspection), "InspectionType.InspectionType", m_SetupKey);
                 ComponentCollection recorded = new ComponentCollection(NewComponent(m_MON_SERVINSPOBS).GetType());
-                ops = new DBOperativeCollection();
+                DBOperativeCollection ops = new DBOperativeCollection();
                 ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".ObservationCode", m_ObservationCode));
                 ops.Add(new CodeInOperative("InspectionNumber", inspections.Cast<ServiceInspection>().Select(i => i.InspectionNumber.ToString()).ToList()));
                 recorded.Load(ops);

@@ -23,11 +23,8 @@ namespace Welririx.AssetManagement.FleetMgmt
         /// <summary>Loads the inspection with this number and its type, and opens the view.</summary>
         public override Result InitView(object inspectionNumber)
         {
-            Inspection.InspectionNumber = Converter.CastToInt(inspectionNumber);
-            Result result = Inspection.LoadByKey();
-            ServiceInspectionType type = (ServiceInspectionType)CompList.GetByID("ServiceInspType");
-            type.InspectionType = Inspection.InspectionType.InspectionType;
-            result += type.LoadByKey();
+            Result result = this.LoadByKey("ServiceInsp", inspectionNumber);
+            result += this.LoadByKey("ServiceInspType", Inspection.InspectionType.InspectionType);
             return result.HasFailed ? result : OpenWindow(PageUrl, Width, Height);
         }
 

@@ -121,7 +121,7 @@ namespace Welririx.AssetManagement.FleetMgmt
             }
         }
 
-        /// <summary>Fails unless the inspection type defines the observation's code (a component of the first type) and its severity (of the second).</summary>
+        /// <summary>Fails unless the inspection type defines the observation's code (a component of the first type) and, when one is given, its severity (of the second).</summary>
         public Result DefinedFor(int inspectionType, Type definitions, Type severities)
         {
             DBOperativeCollection ops = new DBOperativeCollection();
