@@ -34,10 +34,7 @@ namespace Welririx.AssetManagement
         /// <summary>Loads the collection of a moniker whose items belong to the parent key.</summary>
         public static ChildCollection LoadChildren(this VisualApplet applet, string moniker, int parentKey)
         {
-            ChildCollection children = (ChildCollection)applet.NewComponent(moniker);
-            children.ParentKey = parentKey;
-            children.Load();
-            return children;
+            return ((ChildCollection)applet.NewComponent(moniker)).LoadOf(parentKey);
         }
 
         /// <summary>Loads the components of a type whose column holds the value.</summary>

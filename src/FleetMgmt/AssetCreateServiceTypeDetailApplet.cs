@@ -25,22 +25,26 @@ namespace Welririx.AssetManagement.FleetMgmt
             }
         }
 
-        /// <summary>Opens the check with this key in the pop-up, as a check of the type.</summary>
-        public Result OpenCheck(params object[] keys)
+        /// <summary>A new link of the check with this key to the type.</summary>
+        private ServiceInspectionTypeDetail NewLink(int detailKey)
         {
             ServiceInspectionTypeDetail link = (ServiceInspectionTypeDetail)NewComponent(m_MON_SERVINSPTYPEDETAIL);
             link.InspectionType.InspectionType = m_SetupKey;
-            link.DetailKey = Converter.CastToInt(keys[0]);
-            return OpenApplet(m_APP_SERVDETAILPOP, link);
+            link.DetailKey = detailKey;
+            return link;
+        }
+
+        /// <summary>Opens the check with this key in the pop-up, as a check of the type.</summary>
+        public Result OpenCheck(params object[] keys)
+        {
+            return OpenApplet(m_APP_SERVDETAILPOP, NewLink(Converter.CastToInt(keys[0])));
         }
 
         /// <summary>Requires the check that the pop-up chose, and goes back.</summary>
         public Result OnCheckChosen(params object[] popup)
         {
             ServiceInspectionDetail check = ((AssetServiceDetailPopApplet)popup[0]).Check;
-            ServiceInspectionTypeDetail link = (ServiceInspectionTypeDetail)NewComponent(m_MON_SERVINSPTYPEDETAIL);
-            link.InspectionType.InspectionType = m_SetupKey;
-            link.DetailKey = check.DetailKey;
+            ServiceInspectionTypeDetail link = NewLink(check.DetailKey);
             link.Description = check.Description;
             return link.Save() + CloseModalView(false);
         }

@@ -23,12 +23,7 @@ namespace Welririx.AssetManagement.FleetMgmt
         {
             get
             {
-                ChildCollection indexes = (ChildCollection)CompList.GetByID("InspIndexes");
-                indexes.ParentKey = m_SetupKey;
-                DBOperativeCollection ops = new DBOperativeCollection();
-                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".AssetType", m_AssetType));
-                indexes.Load(ops);
-                return indexes;
+                return ((ChildCollection)CompList.GetByID("InspIndexes")).LoadOf(m_SetupKey, new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".AssetType", m_AssetType));
             }
         }
 

@@ -14,16 +14,7 @@ namespace Welririx.AssetManagement.FleetMgmt
 
         protected override string SetupView { get { return "ServiceInspTypeObsInfo.ascx"; } }
 
-        protected override IEnumerable Rows
-        {
-            get
-            {
-                ChildCollection observations = (ChildCollection)CompList.GetByID(m_CL_SERVINSPTYPEOBS);
-                observations.ParentKey = m_SetupKey;
-                observations.Load();
-                return observations;
-            }
-        }
+        protected override IEnumerable Rows { get { return ((ChildCollection)CompList.GetByID(m_CL_SERVINSPTYPEOBS)).LoadOf(m_SetupKey); } }
 
         public Result AddObservation()
         {

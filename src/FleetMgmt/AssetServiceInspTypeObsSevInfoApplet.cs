@@ -30,12 +30,7 @@ namespace Welririx.AssetManagement.FleetMgmt
         {
             get
             {
-                ChildCollection severities = (ChildCollection)CompList.GetByID("ObsSeverity");
-                severities.ParentKey = m_SetupKey;
-                DBOperativeCollection ops = new DBOperativeCollection();
-                ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".ObservationDefinitionKey.ObservationCode", m_Observation.ObservationCode));
-                severities.Load(ops);
-                return severities;
+                return ((ChildCollection)CompList.GetByID("ObsSeverity")).LoadOf(m_SetupKey, new IDOperativeByCommonID("AssetManagement.FleetMgmt", ".ObservationDefinitionKey.ObservationCode", m_Observation.ObservationCode));
             }
         }
 

@@ -10,16 +10,7 @@ namespace Welririx.AssetManagement.FleetMgmt
 
         protected override string SetupView { get { return "ServiceTypeDetailPage.ascx"; } }
 
-        protected override IEnumerable Rows
-        {
-            get
-            {
-                ChildCollection links = (ChildCollection)CompList.GetByID("DetailLinks");
-                links.ParentKey = m_SetupKey;
-                links.Load();
-                return links;
-            }
-        }
+        protected override IEnumerable Rows { get { return ((ChildCollection)CompList.GetByID("DetailLinks")).LoadOf(m_SetupKey); } }
 
         public Result AddCheck()
         {

@@ -53,9 +53,7 @@ namespace Welririx.AssetManagement.FleetMgmt
         /// <summary>Shows the index history rows recorded with the inspection.</summary>
         protected Result RefreshResourceUsageGrid()
         {
-            ChildCollection histories = (ChildCollection)CompList.GetByID("IndexHistories");
-            histories.ParentKey = Inspection.InspectionNumber;
-            return histories.Load() + this.FillGrid("gdResourceUsage", histories);
+            return this.FillGrid("gdResourceUsage", ((ChildCollection)CompList.GetByID("IndexHistories")).LoadOf(Inspection.InspectionNumber));
         }
     }
 }

@@ -158,6 +158,16 @@ namespace Welririx.AssetManagement.FleetMgmt
 
         public int ParentKey { get; set; }
 
+        /// <summary>Loads the components of the parent key that also meet the operatives, and gives this collection.</summary>
+        public ChildCollection LoadOf(int parentKey, params DBOperative[] ops)
+        {
+            ParentKey = parentKey;
+            DBOperativeCollection where = new DBOperativeCollection();
+            where.AddRange(ops);
+            Load(where);
+            return this;
+        }
+
         protected override void AddFilters(DBOperativeCollection ops)
         {
             ops.Add(new IDOperativeByCommonID("AssetManagement.FleetMgmt", "." + m_ParentColumn, ParentKey));
