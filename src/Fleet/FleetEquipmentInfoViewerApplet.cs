@@ -109,11 +109,11 @@ namespace Welririx.AssetManagement.Fleet
                         // asset type, so both must be set before Load.
                         AssetLocationObj.Address.AddressKey = ((IAssetHasAddress)obj).Address.AddressKey;
                         AssetLocationObj.AssetType.AssetType = ((IAssetType)obj.AssetType).AssetType;
-                        result = ((IReadOnlyComponent)AssetLocationObj).Load();
+                        result += ((IReadOnlyComponent)AssetLocationObj).Load();
                     }
                 }
-                // Only the last load result counts here: when the equipment loads but the location
-                // load fails, the window is still not opened.
+                // The location's result is added to the equipment's, so when either load fails
+                // the window is not opened.
                 if (result.IsSuccess)
                 {
                     result = base.OpenWindow(PagePath + "/Equipment/FleetEquipmentInfoViewer.aspx", Width, Height);
@@ -320,6 +320,10 @@ namespace Welririx.AssetManagement.Fleet
                                     assetLocation.Address.AddressKey = ((IAssetHasAddress)fleetEquipment).Address.AddressKey;
                                     assetLocation.AssetType.AssetType = ((IAssetType)fleetEquipment.AssetType).AssetType;
                                     result = ((IReadOnlyComponent)assetLocation).Load();
+                                    if (result.IsNoDataFound)
+                                    {
+                                        result = ((IReadOnlyComponent)assetLocation).Clear();
+                                    }
                                     // Only a default location with a key above 1 is offered;
                                     // otherwise the save goes ahead unchanged.
                                     if (assetLocation.AssetLocationKey > 1)

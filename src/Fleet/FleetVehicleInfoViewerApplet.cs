@@ -95,9 +95,9 @@ namespace Welririx.AssetManagement.Fleet {
                     {
                         loc.Address.AddressKey = vehicle.Address.AddressKey;
                         loc.AssetType.AssetType = vehicle.AssetType.AssetType;
-                        // This result replaces the vehicle's load result, so a failed location
-                        // load also stops the InfoViewer from opening.
-                        rResult = loc.Load();
+                        // This result is added to the vehicle's load result, so a failed vehicle
+                        // or location load stops the InfoViewer from opening.
+                        rResult += loc.Load();
                     }
                 }
                 // OpenWindow is reached only when every load that ran succeeded; an exception
@@ -252,6 +252,10 @@ namespace Welririx.AssetManagement.Fleet {
                                         loc.Address.AddressKey = vehicle.Address.AddressKey;
                                         loc.AssetType.AssetType = vehicle.AssetType.AssetType;
                                         rResult = loc.Load();
+                                        if (rResult.IsNoDataFound)
+                                        {
+                                            rResult = loc.Clear();
+                                        }
                                         // A location key of 1 or less means the new address has no
                                         // stored location, so nothing is asked and bUseDefaults
                                         // stays true.
