@@ -97,19 +97,19 @@ namespace Welririx.AssetManagement.Fleet
 
                 // Load Assetlocation
                 int keyValue = Converter.CastToInt(objKey);
-                IFleetEquipment obj = (IFleetEquipment)base.CompList.GetByID(m_FLEETEQUIPMENT);
-                if (obj != null)
+                IFleetEquipment fleetEquipment = (IFleetEquipment)base.CompList.GetByID(m_FLEETEQUIPMENT);
+                if (fleetEquipment != null)
                 {
-                    obj.AssetKey = keyValue;
-                    result = obj.LoadByKey();
-                    IAssetLocation AssetLocationObj = (IAssetLocation)base.CompList.GetByID("AssetLocation");
-                    if (AssetLocationObj != null)
+                    fleetEquipment.AssetKey = keyValue;
+                    result = fleetEquipment.LoadByKey();
+                    IAssetLocation assetLocation = (IAssetLocation)base.CompList.GetByID("AssetLocation");
+                    if (assetLocation != null)
                     {
                         // The default location is looked up by the equipment's address plus its
                         // asset type, so both must be set before Load.
-                        AssetLocationObj.Address.AddressKey = ((IAssetHasAddress)obj).Address.AddressKey;
-                        AssetLocationObj.AssetType.AssetType = ((IAssetType)obj.AssetType).AssetType;
-                        result += ((IReadOnlyComponent)AssetLocationObj).Load();
+                        assetLocation.Address.AddressKey = fleetEquipment.Address.AddressKey;
+                        assetLocation.AssetType.AssetType = fleetEquipment.AssetType.AssetType;
+                        result += assetLocation.Load();
                     }
                 }
                 // The location's result is added to the equipment's, so when either load fails
@@ -147,7 +147,7 @@ namespace Welririx.AssetManagement.Fleet
                 {
                     foreach (TabPage page in tp.Controls)
                     {
-                        page.AppletId = ((Context)this.VContext).InstanceId;
+                        page.AppletId = this.VContext.InstanceId;
                         // Only the location tab gets its content up front; the other tabs are
                         // filled on demand by their Rule_swp methods.
                         switch (page.Method)
@@ -166,24 +166,24 @@ namespace Welririx.AssetManagement.Fleet
                 {
                     IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
 
-                    assetLocation.Address.AddressKey = ((IAssetHasAddress)fleetEquipment).Address.AddressKey;
-                    assetLocation.AssetType.AssetType = ((IAssetType)fleetEquipment.AssetType).AssetType;
-                    ret = ((IReadOnlyComponent)assetLocation).Load();
+                    assetLocation.Address.AddressKey = fleetEquipment.Address.AddressKey;
+                    assetLocation.AssetType.AssetType = fleetEquipment.AssetType.AssetType;
+                    ret = assetLocation.Load();
                     if (ret.IsNoDataFound)
                     {
-                        ret = ((IReadOnlyComponent)assetLocation).Clear();
+                        ret = assetLocation.Clear();
                     }
                 }
                 else if (this.Page.ViewPage == "AssetLocationInfoPopup2.aspx")
                 {
                     IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
 
-                    assetLocation.Address.AddressKey = ((IAssetHasAddress)fleetEquipment).Address.AddressKey;
-                    assetLocation.AssetType.AssetType = ((IAssetType)fleetEquipment.AssetType).AssetType;
-                    ret = ((IReadOnlyComponent)assetLocation).Load();
+                    assetLocation.Address.AddressKey = fleetEquipment.Address.AddressKey;
+                    assetLocation.AssetType.AssetType = fleetEquipment.AssetType.AssetType;
+                    ret = assetLocation.Load();
                     if (ret.IsNoDataFound)
                     {
-                        ret = ((IReadOnlyComponent)assetLocation).Clear();
+                        ret = assetLocation.Clear();
                     }
                     // The second popup also shows the entered values side by side with the
                     // default, so the equipment fields are copied into its edit boxes.
@@ -305,24 +305,24 @@ namespace Welririx.AssetManagement.Fleet
                         // The stored asset is loaded separately to tell whether the address was
                         // changed on this screen. The location question is asked only when the
                         // saved address differs from the entered one.
-                        IAsset obj = (IAsset)NewComponent(m_ASSETMoniker);
-                        if (obj != null)
+                        IAsset asset = (IAsset)NewComponent(m_ASSETMoniker);
+                        if (asset != null)
                         {
-                            obj.AssetKey = fleetEquipment.AssetKey;
-                            result = obj.LoadByKey();
+                            asset.AssetKey = fleetEquipment.AssetKey;
+                            result = asset.LoadByKey();
                             if (result.IsSuccess &&
                                 !result.IsNoDataFound &&
-                                obj.Address.AddressKey != fleetEquipment.Address.AddressKey)
+                                asset.Address.AddressKey != fleetEquipment.Address.AddressKey)
                             {
                                 IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
                                 if (assetLocation != null)
                                 {
-                                    assetLocation.Address.AddressKey = ((IAssetHasAddress)fleetEquipment).Address.AddressKey;
-                                    assetLocation.AssetType.AssetType = ((IAssetType)fleetEquipment.AssetType).AssetType;
-                                    result = ((IReadOnlyComponent)assetLocation).Load();
+                                    assetLocation.Address.AddressKey = fleetEquipment.Address.AddressKey;
+                                    assetLocation.AssetType.AssetType = fleetEquipment.AssetType.AssetType;
+                                    result = assetLocation.Load();
                                     if (result.IsNoDataFound)
                                     {
-                                        result = ((IReadOnlyComponent)assetLocation).Clear();
+                                        result = assetLocation.Clear();
                                     }
                                     // Only a default location with a key above 1 is offered;
                                     // otherwise the save goes ahead unchanged.
@@ -385,10 +385,10 @@ namespace Welririx.AssetManagement.Fleet
             Result result = Result.Success;
             bool positionRequired = false;
 
-            IFleetEquipment FleetEquipment = (IFleetEquipment)CompList.GetByID(m_FLEETEQUIPMENT);
+            IFleetEquipment fleetEquipment = (IFleetEquipment)CompList.GetByID(m_FLEETEQUIPMENT);
             // The asset type is set before IsPositionRequired, so the check uses the fleet
             // equipment rules.
-            FleetEquipment.AssetType.AssetType = m_AssetType;
+            fleetEquipment.AssetType.AssetType = m_AssetType;
 
             // addrKeys[0] must be a boxed int; any other type throws here.
             int selectedAddrKey = (int)addrKeys[0];
@@ -399,7 +399,7 @@ namespace Welririx.AssetManagement.Fleet
             result += address.LoadByKey();
             if (result.IsSuccess)
             {
-                result += FleetEquipment.IsPositionRequired(address, ref positionRequired);
+                result += fleetEquipment.IsPositionRequired(address, ref positionRequired);
                 if (result.IsSuccess)
                 {
                     this.Page.AddCommand(new CmdSetControlAttribute(GetDecoratedName("EBPosition"),
@@ -440,8 +440,8 @@ namespace Welririx.AssetManagement.Fleet
                         else
                         {
                             IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
-                            assetLocation.AssetType.AssetType = ((IAssetType)fleetEquipment.AssetType).AssetType;
-                            assetLocation.Address.AddressKey = ((IAssetHasAddress)fleetEquipment).Address.AddressKey;
+                            assetLocation.AssetType.AssetType = fleetEquipment.AssetType.AssetType;
+                            assetLocation.Address.AddressKey = fleetEquipment.Address.AddressKey;
                             // The default location is reloaded from the current address before
                             // saving, so the base update sees the default for the address being
                             // saved.
@@ -593,53 +593,53 @@ namespace Welririx.AssetManagement.Fleet
         {
             Result result = Result.Success;
 
-            IFleetEquipment FleetEquipment = (IFleetEquipment)CompList.GetByID(m_FLEETEQUIPMENT);
-            if (FleetEquipment != null)
+            IFleetEquipment fleetEquipment = (IFleetEquipment)CompList.GetByID(m_FLEETEQUIPMENT);
+            if (fleetEquipment != null)
             {
-                EditBox it = (EditBox)base.FindControl("EBEquipArea");
-                if (it != null)
+                EditBox ebArea = (EditBox)base.FindControl("EBEquipArea");
+                if (ebArea != null)
                 {
-                    it.Text = FleetEquipment.Area.Code;
+                    ebArea.Text = fleetEquipment.Area.Code;
                 };
-                EditBox it1 = (EditBox)base.FindControl("EBEquipSubArea");
-                if (it1 != null)
+                EditBox ebSubArea = (EditBox)base.FindControl("EBEquipSubArea");
+                if (ebSubArea != null)
                 {
-                    it1.Text = FleetEquipment.SubArea.Code;
+                    ebSubArea.Text = fleetEquipment.SubArea.Code;
                 };
-                EditBox it2 = (EditBox)base.FindControl("EBEquipDistrict");
-                if (it2 != null)
+                EditBox ebDistrict = (EditBox)base.FindControl("EBEquipDistrict");
+                if (ebDistrict != null)
                 {
-                    it2.Text = FleetEquipment.District.Code;
+                    ebDistrict.Text = fleetEquipment.District.Code;
                 };
-                EditBox it3 = (EditBox)base.FindControl("EBEquipLocation");
-                if (it3 != null)
+                EditBox ebLocation = (EditBox)base.FindControl("EBEquipLocation");
+                if (ebLocation != null)
                 {
-                    it3.Text = FleetEquipment.Location.Code;
+                    ebLocation.Text = fleetEquipment.Location.Code;
                 };
-                EditBox it4 = (EditBox)base.FindControl("EBEquipMapNumber");
-                if (it4 != null)
+                EditBox ebMapNumber = (EditBox)base.FindControl("EBEquipMapNumber");
+                if (ebMapNumber != null)
                 {
-                    it4.Text = FleetEquipment.MapNumber;
+                    ebMapNumber.Text = fleetEquipment.MapNumber;
                 };
-                EditBox it5 = (EditBox)base.FindControl("EBEquipParcel");
-                if (it5 != null)
+                EditBox ebParcel = (EditBox)base.FindControl("EBEquipParcel");
+                if (ebParcel != null)
                 {
-                    it5.Text = FleetEquipment.Parcel.ParcelID;
+                    ebParcel.Text = fleetEquipment.Parcel.ParcelID;
                 };
-                EditBox it6 = (EditBox)base.FindControl("EBEquipXCoord");
-                if (it6 != null)
+                EditBox ebXCoord = (EditBox)base.FindControl("EBEquipXCoord");
+                if (ebXCoord != null)
                 {
-                    it6.Text = FleetEquipment.XCoordinate.ToString();
+                    ebXCoord.Text = fleetEquipment.XCoordinate.ToString();
                 };
-                EditBox it7 = (EditBox)base.FindControl("EBEquipYCoord");
-                if (it7 != null)
+                EditBox ebYCoord = (EditBox)base.FindControl("EBEquipYCoord");
+                if (ebYCoord != null)
                 {
-                    it7.Text = FleetEquipment.YCoordinate.ToString();
+                    ebYCoord.Text = fleetEquipment.YCoordinate.ToString();
                 };
-                EditBox it8 = (EditBox)base.FindControl("EBEquipZCoord");
-                if (it8 != null)
+                EditBox ebZCoord = (EditBox)base.FindControl("EBEquipZCoord");
+                if (ebZCoord != null)
                 {
-                    it8.Text = FleetEquipment.ZCoordinate.ToString();
+                    ebZCoord.Text = fleetEquipment.ZCoordinate.ToString();
                 };
             }
             return result;
@@ -669,20 +669,20 @@ namespace Welririx.AssetManagement.Fleet
         {
             Result result = Result.Success;
 
-            IFleetEquipment FleetEquipment = (IFleetEquipment)CompList.GetByID(m_FLEETEQUIPMENT);
-            IAssetLocation AssetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
+            IFleetEquipment fleetEquipment = (IFleetEquipment)CompList.GetByID(m_FLEETEQUIPMENT);
+            IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
 
-            if (FleetEquipment != null && AssetLocation != null)
+            if (fleetEquipment != null && assetLocation != null)
             {
-                FleetEquipment.Area.Code = AssetLocation.Area;
-                FleetEquipment.SubArea.Code = AssetLocation.SubArea;
-                FleetEquipment.District.Code = AssetLocation.District;
-                FleetEquipment.Location.Code = AssetLocation.Location;
-                FleetEquipment.MapNumber = AssetLocation.MapNumber;
-                FleetEquipment.Parcel.ParcelKey = AssetLocation.Parcel.ParcelKey;
-                FleetEquipment.XCoordinate = AssetLocation.XCoordinate;
-                FleetEquipment.YCoordinate = AssetLocation.YCoordinate;
-                FleetEquipment.ZCoordinate = AssetLocation.ZCoordinate;
+                fleetEquipment.Area.Code = assetLocation.Area;
+                fleetEquipment.SubArea.Code = assetLocation.SubArea;
+                fleetEquipment.District.Code = assetLocation.District;
+                fleetEquipment.Location.Code = assetLocation.Location;
+                fleetEquipment.MapNumber = assetLocation.MapNumber;
+                fleetEquipment.Parcel.ParcelKey = assetLocation.Parcel.ParcelKey;
+                fleetEquipment.XCoordinate = assetLocation.XCoordinate;
+                fleetEquipment.YCoordinate = assetLocation.YCoordinate;
+                fleetEquipment.ZCoordinate = assetLocation.ZCoordinate;
             }
 
             result = this.DefaultUpdateRule();
@@ -697,49 +697,49 @@ namespace Welririx.AssetManagement.Fleet
         {
             Result result = Result.Success;
 
-            IAssetLocation AssetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
+            IAssetLocation assetLocation = (IAssetLocation)CompList.GetByID("AssetLocation");
 
-            if (AssetLocation != null)
+            if (assetLocation != null)
             {
-                IFleetEquipment FleetEquipment = (IFleetEquipment)CompList.GetByID(m_FLEETEQUIPMENT);
-                if (FleetEquipment != null)
+                IFleetEquipment fleetEquipment = (IFleetEquipment)CompList.GetByID(m_FLEETEQUIPMENT);
+                if (fleetEquipment != null)
                 {
-                    if (FleetEquipment.Area.Code == "")
+                    if (fleetEquipment.Area.Code == "")
                     {
-                        FleetEquipment.Area.Code = AssetLocation.Area;
+                        fleetEquipment.Area.Code = assetLocation.Area;
                     }
-                    if (FleetEquipment.SubArea.Code == "")
+                    if (fleetEquipment.SubArea.Code == "")
                     {
-                        FleetEquipment.SubArea.Code = AssetLocation.SubArea;
+                        fleetEquipment.SubArea.Code = assetLocation.SubArea;
                     }
-                    if (FleetEquipment.District.Code == "")
+                    if (fleetEquipment.District.Code == "")
                     {
-                        FleetEquipment.District.Code = AssetLocation.District;
+                        fleetEquipment.District.Code = assetLocation.District;
                     }
-                    if (FleetEquipment.Location.Code == "")
+                    if (fleetEquipment.Location.Code == "")
                     {
-                        FleetEquipment.Location.Code = AssetLocation.Location;
+                        fleetEquipment.Location.Code = assetLocation.Location;
                     }
-                    if (FleetEquipment.MapNumber == "")
+                    if (fleetEquipment.MapNumber == "")
                     {
-                        FleetEquipment.MapNumber = AssetLocation.MapNumber;
+                        fleetEquipment.MapNumber = assetLocation.MapNumber;
                     }
                     // A blank parcel is judged by ParcelID but filled through ParcelKey.
-                    if (FleetEquipment.Parcel.ParcelID == "")
+                    if (fleetEquipment.Parcel.ParcelID == "")
                     {
-                        FleetEquipment.Parcel.ParcelKey = AssetLocation.Parcel.ParcelKey;
+                        fleetEquipment.Parcel.ParcelKey = assetLocation.Parcel.ParcelKey;
                     }
-                    if (FleetEquipment.XCoordinate == 0.0)
+                    if (fleetEquipment.XCoordinate == 0.0)
                     {
-                        FleetEquipment.XCoordinate = AssetLocation.XCoordinate;
+                        fleetEquipment.XCoordinate = assetLocation.XCoordinate;
                     }
-                    if (FleetEquipment.YCoordinate == 0.0)
+                    if (fleetEquipment.YCoordinate == 0.0)
                     {
-                        FleetEquipment.YCoordinate = AssetLocation.YCoordinate;
+                        fleetEquipment.YCoordinate = assetLocation.YCoordinate;
                     }
-                    if (FleetEquipment.ZCoordinate == 0.0)
+                    if (fleetEquipment.ZCoordinate == 0.0)
                     {
-                        FleetEquipment.ZCoordinate = AssetLocation.ZCoordinate;
+                        fleetEquipment.ZCoordinate = assetLocation.ZCoordinate;
                     }
 
                     result = this.DefaultUpdateRule();
