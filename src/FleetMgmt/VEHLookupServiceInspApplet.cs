@@ -42,14 +42,14 @@ namespace Welririx.AssetManagement.FleetMgmt
         {
             Result result = Result.Success;
 
-            IVEHServiceInspection myDefectInspection = (IVEHServiceInspection)NewComponent
+            IVEHServiceInspection inspectionToDelete = (IVEHServiceInspection)NewComponent
                 ("Welririx.AssetManagement.FleetMgmt.VEHServiceInspection", CurrentUser);
-            myDefectInspection.InspectionNumber = InspKey;
-            result = ((Core.Business.IComponent)myDefectInspection).LoadByKey();
+            inspectionToDelete.InspectionNumber = InspKey;
+            result = inspectionToDelete.LoadByKey();
             // Delete runs only when the load succeeded and actually found a row.
             if (result.IsSuccess && !result.IsNoDataFound)
             {
-                result = ((Core.Business.IComponent)myDefectInspection).Delete();
+                result = inspectionToDelete.Delete();
             }
 
             return result;
