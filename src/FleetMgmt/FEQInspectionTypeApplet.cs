@@ -15,7 +15,7 @@ namespace Welririx.AssetManagement.FleetMgmt {
 		/// Asset type code used by the base applet to filter inspection types to fleet equipment;
 		/// the same 110 appears in the index and lookup applets and must stay in step with them.
 		/// </summary>
-		protected override int m_AssetType { get { return (int) 110; } }
+		protected override int m_AssetType { get { return 110; } }
 		/// <summary>
 		/// Each moniker names the fleet equipment business object the base class creates for its
 		/// generic role; a typo here surfaces only when the base class instantiates it.

@@ -15,7 +15,7 @@ namespace Welririx.AssetManagement.FleetMgmt {
 		/// Lookup form path and fleet equipment asset type code 110 that limit the search.
 		/// </summary>
 		protected override string PageUrl { get { return base.PagePath + "/Equipment/FEQLookupServiceInsp.ascx"; } }
-		protected override int m_AssetType { get { return (int)110; } }
+		protected override int m_AssetType { get { return 110; } }
 		#endregion
 
 		/// <summary>

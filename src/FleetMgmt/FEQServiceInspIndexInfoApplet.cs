@@ -17,7 +17,7 @@ namespace Welririx.AssetManagement.FleetMgmt {
 		/// Same fleet equipment asset type code as the inspection type applet, so indexes are
 		/// limited to this asset type.
 		/// </summary>
-		protected override int m_AssetType              { get { return (int)110; } }
+		protected override int m_AssetType              { get { return 110; } }
 		protected override string m_MON_SERVINSPNDX     { get { return "Welririx.AssetManagement.FleetMgmt.FEQServiceInspectionTypeIndex"; } }
 		#endregion
 
