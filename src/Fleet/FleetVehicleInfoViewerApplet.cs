@@ -22,7 +22,7 @@ namespace Welririx.AssetManagement.Fleet {
         private const string m_LOCATIONHISTORYMoniker = "Welririx.AssetManagement.LocationHistory";
         private const string m_ASSETMoniker = "Welririx.AssetManagement.Asset";
         private const string m_ADDRESSMoniker = "Welririx.Property.Address";
-        private const int m_AssetType = 37;
+        private const int m_AssetType = (int)AssetManagementAssetACLAssetType.AssetManagementAssetACLAssetTypeVehicle;
         private const string  m_ASSET ="Vehicle";
 
         protected override string m_APP_CREATESERVINSP {
