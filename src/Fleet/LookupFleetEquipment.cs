@@ -38,10 +38,7 @@ namespace Welririx.AssetManagement.Fleet
 
         protected override Result InitialLoad()
         {
-            Result res = Result.Success;
-            res += base.InitialLoad();
-
-            return res;
+            return base.InitialLoad();
         }
 
         /// <summary>

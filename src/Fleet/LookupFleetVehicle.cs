@@ -32,9 +32,7 @@ namespace Welririx.AssetManagement.Fleet
 
 		protected override Result InitialLoad()
 		{
-			Result r = Result.Success;
-			r += base.InitialLoad();
-			return r;
+			return base.InitialLoad();
 		}
 
 		public override Result PerformSearch()
